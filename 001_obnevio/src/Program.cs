@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+using System.Management;
+
+namespace obnevio {
+    static class Program {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main() {
+            // Both calls must come before any window is created. SetCompatibleTextRenderingDefault
+            // throws if it is called afterwards.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+
+
+
+        
+    }
+}
