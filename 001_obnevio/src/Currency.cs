@@ -54,7 +54,8 @@ namespace obnevio {
             Id = Convert.ToInt16(row["Id"]);
             Title = Convert.ToString(row["Title"]);
             Shorthand = Convert.ToString(row["Shorthand"]);
-            Symbol = Convert.ToString(row["Symbol"]);                        
+            Symbol = Convert.ToString(row["Symbol"]);
+            Converted = Convert.ToDecimal(row["Converted"]);
         }
 
         /// <summary>
@@ -72,6 +73,7 @@ namespace obnevio {
             this.Title = Convert.ToString(row["Title"]);
             this.Shorthand = Convert.ToString(row["Shorthand"]);
             this.Symbol = Convert.ToString(row["Symbol"]);
+            this.Converted = Convert.ToDecimal(row["Converted"]);
             this.Accounts = Convert.ToInt32(row["Accounts"]);
 
             dbi.Close();

@@ -224,6 +224,13 @@ namespace obnevio
 
 		public static void Save( DataTable operations )
 		{
+			foreach (DataRow row in operations.Rows)
+			{
+				Hashtable values = new Hashtable();
+				foreach (DataColumn column in operations.Columns)
+					values[column.ColumnName] = row[column];
+				new Operation( values ).Save();
+			}
 		}
 	}
 
@@ -243,9 +250,9 @@ namespace obnevio
 			Id = Convert.ToInt32(row["Id"]);
 			Description = Convert.ToString(row["Description"]);
 			// Received and Spent are parsed from their text form with currency rules for the
-			// current culture, while Balance goes through Convert.ToDecimal.
-			Received = System.Decimal.Parse(row["Received"].ToString(), System.Globalization.NumberStyles.Currency );
-			Spent = System.Decimal.Parse(row["Spent"].ToString(), System.Globalization.NumberStyles.Currency );
+			// current culture, while Balance goes through Convert.ToDecimal. A missing amount is 0.
+			Received = row["Received"] == null ? 0 : System.Decimal.Parse(row["Received"].ToString(), System.Globalization.NumberStyles.Currency );
+			Spent = row["Spent"] == null ? 0 : System.Decimal.Parse(row["Spent"].ToString(), System.Globalization.NumberStyles.Currency );
 			Balance = Convert.ToDecimal(row["Balance"]);
 
 			// A Date value that cannot be parsed falls back to the current time instead of failing

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.Management;
 
@@ -13,7 +14,20 @@ namespace obnevio {
             // throws if it is called afterwards.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            CreateDatabase();
             Application.Run(new Form1());
+        }
+
+        /// <summary>
+        /// On the first start the database file db is created beside the program from schema.sql.
+        /// </summary>
+        internal static void CreateDatabase() {
+            if (File.Exists(Path.Combine(Application.StartupPath, "db"))) {
+                return;
+            }
+            Dbi dbi = new Dbi();
+            dbi.NonQuery(File.ReadAllText(Path.Combine(Application.StartupPath, "schema.sql")));
+            dbi.Close();
         }
 
 

@@ -22,7 +22,7 @@ namespace obnevio
 		public Dbi()
 		{
 			// hamento uma nova connection para a nova base de dados db 
-			this.con = new SQLiteConnection("Data Source ="+Application.StartupPath+"\\db");
+			this.con = new SQLiteConnection("Data Source ="+System.IO.Path.Combine(Application.StartupPath, "db"));
 
 			// abre a connection do banco de dados sqlite
 			try{ this.con.Open(); }

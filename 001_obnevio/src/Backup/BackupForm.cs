@@ -11,7 +11,7 @@ namespace obnevio.Backup
     public partial class BackupForm : Form
     {
         DirectoryInfo backupFolder = 
-            new DirectoryInfo(Application.StartupPath + @"\Backups");
+            new DirectoryInfo(Path.Combine(Application.StartupPath, "Backups"));
 
         private bool collapseCleanUpPanel;
         [DefaultValue(false)]
@@ -120,11 +120,11 @@ namespace obnevio.Backup
         /// </summary>
         public void BackupNow()
         {
-            FileInfo file = new FileInfo(Application.StartupPath + @"\db");
+            FileInfo file = new FileInfo(Path.Combine(Application.StartupPath, "db"));
             // The name is a timestamp down to ten-thousandths of a second. The copy overwrites any
             // file of the same name.
             string fileName = DateTime.Now.ToString("MM.dd.yyyy.hh.mm.ss.ffff") + ".backup";
-            file.CopyTo(backupFolder + @"\" + fileName, true);
+            file.CopyTo(Path.Combine(backupFolder.FullName, fileName), true);
             UpdateBackupsListView();
         }
 
@@ -134,7 +134,7 @@ namespace obnevio.Backup
         public void BackupNow(FileInfo file)
         {
             string fileName = DateTime.Now.ToString("MM.dd.yyyy.hh.mm.ss.ffff") + ".backup";
-            file.CopyTo(backupFolder + @"\" + fileName, true);
+            file.CopyTo(Path.Combine(backupFolder.FullName, fileName), true);
         }
 
         private void BackupNowToolStripButton_Click(object sender, EventArgs e)
@@ -273,16 +273,16 @@ namespace obnevio.Backup
             {
                 return;
             }
-            FileInfo dbFile = new FileInfo(Application.StartupPath + @"\db");
+            FileInfo dbFile = new FileInfo(Path.Combine(Application.StartupPath, "db"));
             try
             {
                 FileInfo bckupFile = new FileInfo(BackupsListView.SelectedItems[0].SubItems[2].Text);
                 string fileName = DateTime.Now.ToString("MM.dd.yyyy.hh.mm.ss.ffff") + ".Automatic.backup";
                 // The current database is copied first as an Automatic backup, so the restore can
                 // be undone. If this copy throws, the database is left untouched.
-                dbFile.CopyTo(backupFolder + @"\" + fileName, true);
+                dbFile.CopyTo(Path.Combine(backupFolder.FullName, fileName), true);
                 // This overwrites the live database file with the chosen backup.
-                bckupFile.CopyTo(Application.StartupPath + @"\db", true);
+                bckupFile.CopyTo(dbFile.FullName, true);
                 UpdateBackupsListView();
                 MessageBox.Show("The backup from " + 
                     bckupFile.CreationTime.ToString("F") + 
