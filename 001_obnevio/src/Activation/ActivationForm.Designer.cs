@@ -135,6 +135,7 @@ namespace obnevio.Activation {
             this.activateToolStripButton.BorderColorInner = System.Drawing.Color.FromArgb(((int)(((byte)(130)))), ((int)(((byte)(148)))), ((int)(((byte)(174)))));
             this.activateToolStripButton.BorderColorOuter = System.Drawing.Color.Black;
             this.activateToolStripButton.ControlText = "Activate";
+            this.activateToolStripButton.Enabled = false;
             this.activateToolStripButton.GradientLowerColorEnd = System.Drawing.Color.FromArgb(((int)(((byte)(76)))), ((int)(((byte)(116)))), ((int)(((byte)(163)))));
             this.activateToolStripButton.GradientLowerColorEndLight = System.Drawing.Color.Transparent;
             this.activateToolStripButton.GradientLowerColorEndPressed = System.Drawing.Color.Transparent;
