@@ -49,9 +49,7 @@ namespace obnevio
 
         public void UpdateOperationsListView()
         {
-            // The start is compared with the stored date and time, so the time of day is dropped
-            // to take in the whole first day.
-            DataTable operations = Operations.Filter(accountId, KeywordsBox.Text, DateFromPicker.Value.Date, DateToPicker.Value.Date, ReceivedFromBox.Text, ReceivedToBox.Text, SpentFromBox.Text, SpentToBox.Text, SortByComboBox.Text, OrderComboBox.Text);
+            DataTable operations = Operations.Filter(accountId, KeywordsBox.Text, DateFromPicker.Value, DateToPicker.Value, ReceivedFromBox.Text, ReceivedToBox.Text, SpentFromBox.Text, SpentToBox.Text, SortByComboBox.Text, OrderComboBox.Text);
             OperationsListView.BeginUpdate();
             OperationsListView.Items.Clear();
             foreach (DataRow row in operations.Rows)
@@ -67,7 +65,7 @@ namespace obnevio
             }
             OperationsListView.EndUpdate();
 
-            DataRow stats = Operations.FilterStats(accountId, KeywordsBox.Text, DateFromPicker.Value.Date, DateToPicker.Value.Date, ReceivedFromBox.Text, ReceivedToBox.Text, SpentFromBox.Text, SpentToBox.Text, SortByComboBox.Text, OrderComboBox.Text).Rows[0];
+            DataRow stats = Operations.FilterStats(accountId, KeywordsBox.Text, DateFromPicker.Value, DateToPicker.Value, ReceivedFromBox.Text, ReceivedToBox.Text, SpentFromBox.Text, SpentToBox.Text, SortByComboBox.Text, OrderComboBox.Text).Rows[0];
             StatsLabel.Text = "Operations: " + stats["OperationsCount"] + "    Received: " + Amount(stats["Received"]) + "    Spent: " + Amount(stats["Spent"]) + "    Balance: " + Amount(stats["Balance"]);
         }
 
@@ -136,9 +134,12 @@ namespace obnevio
 
         private void editToolStripButton_Click(object sender, EventArgs e)
         {
-            // EditOperationForm resets the filters and refreshes this list after it saves.
+            // EditOperationForm resets the filters and refreshes this list after it saves. The
+            // dialogs are disposed once closed; under Mono one left to the finalizer can crash the
+            // program when it exits.
             if (OperationsListView.SelectedItems.Count == 1)
-                new EditOperationForm((int)OperationsListView.SelectedItems[0].Tag, this).ShowDialog(this);
+                using (EditOperationForm edit = new EditOperationForm((int)OperationsListView.SelectedItems[0].Tag, this))
+                    edit.ShowDialog(this);
         }
 
         private void deleteToolStripButton_Click(object sender, EventArgs e)
@@ -152,7 +153,8 @@ namespace obnevio
 
         private void importToolStripButton_Click(object sender, EventArgs e)
         {
-            new Import(accountId, this).ShowDialog(this);
+            using (Import import = new Import(accountId, this))
+                import.ShowDialog(this);
             // Import refreshes the list with the filters as they are, which can leave out rows
             // dated before them, so the filters are reset once it closes.
             SetupFilters();
