@@ -7,7 +7,9 @@ using obnevio.Properties;
 
 namespace obnevio {
     /// <summary>
-    /// The main window: the accounts list and the way to every other window.
+    /// The main window: the accounts list and the way to every other window. Each dialog is
+    /// disposed when it closes: under Mono one left to the finalizer after the program has closed
+    /// its display ends the program with a NullReferenceException.
     /// </summary>
     public partial class Form1 : Form {
         public Form1() {
@@ -24,7 +26,9 @@ namespace obnevio {
                 Settings.Default.Save();
             }
             if (!Settings.Default.IsRegistered && DateTime.Now > Settings.Default.TrialEnd) {
-                new TrialExpiredForm(this).ShowDialog(this);
+                using (TrialExpiredForm te = new TrialExpiredForm(this)) {
+                    te.ShowDialog(this);
+                }
                 if (!Settings.Default.IsRegistered) {
                     this.Close();
                     return;
@@ -68,7 +72,9 @@ namespace obnevio {
         }
 
         private void newAccountToolStripButton_Click(object sender, EventArgs e) {
-            new EditAccountForm(this).ShowDialog(this);
+            using (EditAccountForm form = new EditAccountForm(this)) {
+                form.ShowDialog(this);
+            }
         }
 
         private void editAccountToolStripButton_Click(object sender, EventArgs e) {
@@ -76,7 +82,9 @@ namespace obnevio {
             if (id == -1) {
                 return;
             }
-            new EditAccountForm(id, this).ShowDialog(this);
+            using (EditAccountForm form = new EditAccountForm(id, this)) {
+                form.ShowDialog(this);
+            }
         }
 
         private void deleteAccountToolStripButton_Click(object sender, EventArgs e) {
@@ -97,27 +105,37 @@ namespace obnevio {
             if (id == -1) {
                 return;
             }
-            new AccountForm(id).ShowDialog(this);
+            using (AccountForm form = new AccountForm(id)) {
+                form.ShowDialog(this);
+            }
             // The account's operations may have changed its totals.
             UpdateAccountsListView();
         }
 
         private void currenciesToolStripButton_Click(object sender, EventArgs e) {
-            new CurrenciesForm().ShowDialog(this);
+            using (CurrenciesForm form = new CurrenciesForm()) {
+                form.ShowDialog(this);
+            }
             // A renamed currency shows its new shorthand.
             UpdateAccountsListView();
         }
 
         private void backupToolStripButton_Click(object sender, EventArgs e) {
-            new BackupForm(this).ShowDialog(this);
+            using (BackupForm form = new BackupForm(this)) {
+                form.ShowDialog(this);
+            }
         }
 
         private void aboutToolStripButton_Click(object sender, EventArgs e) {
-            new AboutForm().ShowDialog(this);
+            using (AboutForm form = new AboutForm()) {
+                form.ShowDialog(this);
+            }
         }
 
         private void activateToolStripMenuItem_Click(object sender, EventArgs e) {
-            new ActivationForm(this).ShowDialog(this);
+            using (ActivationForm form = new ActivationForm(this)) {
+                form.ShowDialog(this);
+            }
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
