@@ -21,7 +21,9 @@ namespace obnevio.Activation {
         }
 
         private void activateToolStripButton_Click(object sender, EventArgs e) {
-            new ActivationForm(f, this).ShowDialog(this);
+            using (ActivationForm activation = new ActivationForm(f, this)) {
+                activation.ShowDialog(this);
+            }
         }
 
         private void closeToolStripButton_Click(object sender, EventArgs e) {
