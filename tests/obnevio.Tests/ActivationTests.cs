@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -30,7 +31,7 @@ namespace obnevio.Tests
             key.Text = "AAAA-BBBB-CCCC";
             Assert.True(activate.Enabled);
             form.GetType().GetMethod("activateToolStripButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { activate, System.EventArgs.Empty });
+                .Invoke(form, new object[] { activate, EventArgs.Empty });
 
             Label result = Field<Label>(form, "ActivationResultLabel");
             Assert.StartsWith("Activation failed: ", result.Text);
@@ -40,6 +41,20 @@ namespace obnevio.Tests
             Assert.False(Settings.Default.IsRegistered);
             Assert.Equal("", Settings.Default.RegistrationKey);
             form.Close();
+        }
+
+        [Fact]
+        public void AboutShowsTheTrialEndWhileUnregistered()
+        {
+            DateTime end = Settings.Default.TrialEnd;
+            Settings.Default.IsRegistered = false;
+            Settings.Default.TrialEnd = new DateTime(2031, 5, 17);
+            using (AboutForm form = new AboutForm())
+            {
+                form.Show();
+                Assert.Equal(new DateTime(2031, 5, 17).ToString("D"), Field<Label>(form, "ExpirationLabel").Text);
+            }
+            Settings.Default.TrialEnd = end;
         }
     }
 }
