@@ -29,7 +29,7 @@ CREATE TRIGGER operations_insert AFTER INSERT ON operations BEGIN
 	UPDATE operations SET balance = (SELECT SUM(o.received - o.spent) FROM operations o WHERE o.account_id = operations.account_id AND (o.created < operations.created OR (o.created = operations.created AND o.id <= operations.id))) WHERE account_id = NEW.account_id;
 	UPDATE accounts SET "in" = (SELECT IFNULL(SUM(received), 0) FROM operations WHERE account_id = accounts.id), "out" = (SELECT IFNULL(SUM(spent), 0) FROM operations WHERE account_id = accounts.id), balance = (SELECT IFNULL(SUM(received - spent), 0) FROM operations WHERE account_id = accounts.id) WHERE id = NEW.account_id;
 END;
-CREATE TRIGGER operations_update AFTER UPDATE ON operations BEGIN
+CREATE TRIGGER operations_update AFTER UPDATE OF received, spent, created, account_id ON operations BEGIN
 	UPDATE operations SET balance = (SELECT SUM(o.received - o.spent) FROM operations o WHERE o.account_id = operations.account_id AND (o.created < operations.created OR (o.created = operations.created AND o.id <= operations.id))) WHERE account_id IN (NEW.account_id, OLD.account_id);
 	UPDATE accounts SET "in" = (SELECT IFNULL(SUM(received), 0) FROM operations WHERE account_id = accounts.id), "out" = (SELECT IFNULL(SUM(spent), 0) FROM operations WHERE account_id = accounts.id), balance = (SELECT IFNULL(SUM(received - spent), 0) FROM operations WHERE account_id = accounts.id) WHERE id IN (NEW.account_id, OLD.account_id);
 END;
