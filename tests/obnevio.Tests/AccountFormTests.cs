@@ -30,24 +30,16 @@ namespace obnevio.Tests
             oper.Save();
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
-        static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, new CancelEventArgs() });
-        }
 
         static string[] Descriptions(AccountForm f)
         {
-            return Field<ListView>(f, "OperationsListView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+            return Reflect.Field<ListView>(f, "OperationsListView").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
         }
 
         static string Stats(AccountForm f)
         {
-            return Field<ToolStripStatusLabel>(f, "StatsLabel").Text;
+            return Reflect.Field<ToolStripStatusLabel>(f, "StatsLabel").Text;
         }
 
         /// <summary>
@@ -83,19 +75,19 @@ namespace obnevio.Tests
                 Assert.Equal(new[] { "rent july", "salary june", "rent june" }, Descriptions(f));
                 Assert.Equal("Operations: 3    Received: " + 2000m.ToString("N2") + "    Spent: " + 1000m.ToString("N2") + "    Balance: " + 1000m.ToString("N2"), Stats(f));
 
-                Field<TextBox>(f, "KeywordsBox").Text = "rent";
-                Call(f, "ApplyButton_Click");
+                Reflect.Field<TextBox>(f, "KeywordsBox").Text = "rent";
+                Reflect.Call(f, "ApplyButton_Click");
                 Assert.Equal(new[] { "rent july", "rent june" }, Descriptions(f));
                 Assert.StartsWith("Operations: 2    Received: " + 0m.ToString("N2") + "    Spent: " + 1000m.ToString("N2"), Stats(f));
 
-                Field<DateTimePicker>(f, "DateToPicker").Value = new DateTime(2024, 6, 30);
-                Call(f, "ApplyButton_Click");
+                Reflect.Field<DateTimePicker>(f, "DateToPicker").Value = new DateTime(2024, 6, 30);
+                Reflect.Call(f, "ApplyButton_Click");
                 Assert.Equal(new[] { "rent june" }, Descriptions(f));
                 Assert.StartsWith("Operations: 1    Received: " + 0m.ToString("N2") + "    Spent: " + 500m.ToString("N2"), Stats(f));
 
                 // No match: the sums come back as DBNull and show as 0.
-                Field<TextBox>(f, "KeywordsBox").Text = "nothing";
-                Call(f, "ApplyButton_Click");
+                Reflect.Field<TextBox>(f, "KeywordsBox").Text = "nothing";
+                Reflect.Call(f, "ApplyButton_Click");
                 Assert.Empty(Descriptions(f));
                 Assert.Equal("Operations: 0    Received: " + 0m.ToString("N2") + "    Spent: " + 0m.ToString("N2") + "    Balance: " + 0m.ToString("N2"), Stats(f));
 
@@ -116,25 +108,25 @@ namespace obnevio.Tests
                 // An amount that does not parse is refused with a message and nothing is saved.
                 bool messageShown = false;
                 WhenOpen(m => m.GetType().Name.Contains("MessageBox"), m => { messageShown = true; m.Close(); });
-                Field<TextBox>(f, "SpentBox").Text = "abc";
-                Call(f, "AddButton_Click");
+                Reflect.Field<TextBox>(f, "SpentBox").Text = "abc";
+                Reflect.Call(f, "AddButton_Click");
                 Assert.True(messageShown);
-                Assert.Equal("Spent should contain only digits and the decimal separator.", Field<ErrorProvider>(f, "NewOperationErrorProvider").GetError(Field<TextBox>(f, "SpentBox")));
+                Assert.Equal("Spent should contain only digits and the decimal separator.", Reflect.Field<ErrorProvider>(f, "NewOperationErrorProvider").GetError(Reflect.Field<TextBox>(f, "SpentBox")));
                 Assert.Equal(new[] { "salary" }, Descriptions(f));
 
-                Field<TextBox>(f, "DescriptionBox").Text = "coffee";
-                Field<TextBox>(f, "SpentBox").Text = (-4.5m).ToString();
-                Field<DateTimePicker>(f, "DatePicker").Value = new DateTime(2024, 5, 2);
-                Call(f, "AddButton_Click");
+                Reflect.Field<TextBox>(f, "DescriptionBox").Text = "coffee";
+                Reflect.Field<TextBox>(f, "SpentBox").Text = (-4.5m).ToString();
+                Reflect.Field<DateTimePicker>(f, "DatePicker").Value = new DateTime(2024, 5, 2);
+                Reflect.Call(f, "AddButton_Click");
                 Assert.Equal(new[] { "coffee", "salary" }, Descriptions(f));
                 Assert.Contains("Spent: " + 4.5m.ToString("N2"), Stats(f));
                 Assert.Equal(995.5m, new Account(acc).Balance);
 
                 // A double-click on the row opens EditOperationForm for it.
-                Field<ListView>(f, "OperationsListView").Items[0].Selected = true;
-                WhenOpen(e => e is EditOperationForm, e => { Field<TextBox>(e, "SpentBox").Text = "10"; Call(e, "SaveButton_Click"); });
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<ListView>(f, "OperationsListView"), new object[] { EventArgs.Empty });
-                Assert.Equal(10m.ToString("N2"), Field<ListView>(f, "OperationsListView").Items[0].SubItems[3].Text);
+                Reflect.Field<ListView>(f, "OperationsListView").Items[0].Selected = true;
+                WhenOpen(e => e is EditOperationForm, e => { Reflect.Field<TextBox>(e, "SpentBox").Text = "10"; Reflect.Call(e, "SaveButton_Click"); });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Reflect.Field<ListView>(f, "OperationsListView"), new object[] { EventArgs.Empty });
+                Assert.Equal(10m.ToString("N2"), Reflect.Field<ListView>(f, "OperationsListView").Items[0].SubItems[3].Text);
                 Assert.Contains("Spent: " + 10m.ToString("N2"), Stats(f));
                 Assert.Equal(990m, new Account(acc).Balance);
             }
@@ -151,20 +143,20 @@ namespace obnevio.Tests
                 f.Show();
                 WhenOpen(i => i is Import, i =>
                 {
-                    Field<CheckBox>(i, "chkFirstRow").Checked = true;
-                    Field<ComboBox>(i, "cbDelimiter").SelectedIndex = 2;
-                    Field<OpenFileDialog>(i, "of1").FileName = csv;
-                    Call(i, "of1_FileOk");
+                    Reflect.Field<CheckBox>(i, "chkFirstRow").Checked = true;
+                    Reflect.Field<ComboBox>(i, "cbDelimiter").SelectedIndex = 2;
+                    Reflect.Field<OpenFileDialog>(i, "of1").FileName = csv;
+                    Reflect.Call(i, "of1_FileOk");
                     foreach (string column in new[] { "Description", "Date", "Spent" })
                     {
-                        Field<ListView>(i, "lv1").Items.Cast<ListViewItem>().First(it => it.Text == column).Selected = true;
-                        Field<ListView>(i, "lv2").Items.Cast<ListViewItem>().First(it => it.Text == column).Selected = true;
-                        Call(i, "bEnter_Click");
+                        Reflect.Field<ListView>(i, "lv1").Items.Cast<ListViewItem>().First(it => it.Text == column).Selected = true;
+                        Reflect.Field<ListView>(i, "lv2").Items.Cast<ListViewItem>().First(it => it.Text == column).Selected = true;
+                        Reflect.Call(i, "bEnter_Click");
                     }
-                    Call(i, "bImport_Click");
+                    Reflect.Call(i, "bImport_Click");
                     i.Close();
                 });
-                Call(f, "importToolStripButton_Click");
+                Reflect.Call(f, "importToolStripButton_Click");
                 Assert.Equal(new[] { "cinema", "books" }, Descriptions(f));
                 Assert.Contains("Spent: " + 21.5m.ToString("N2"), Stats(f));
                 Assert.Equal(-21.5m, new Account(acc).Balance);

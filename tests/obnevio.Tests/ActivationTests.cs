@@ -10,10 +10,6 @@ namespace obnevio.Tests
 {
     public class ActivationTests
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
 
         /// <summary>
         /// Needs the stand-in licence server of stubs/ on the settings' URL: it refuses every key.
@@ -24,8 +20,8 @@ namespace obnevio.Tests
             Settings.Default.IsRegistered = false;
             ActivationForm form = new ActivationForm(new Form1());
             form.Show();
-            TextBox key = Field<TextBox>(form, "textBox1");
-            briderex.kToolStripButton activate = Field<briderex.kToolStripButton>(form, "activateToolStripButton");
+            TextBox key = Reflect.Field<TextBox>(form, "textBox1");
+            briderex.kToolStripButton activate = Reflect.Field<briderex.kToolStripButton>(form, "activateToolStripButton");
             Assert.False(activate.Enabled);
 
             key.Text = "AAAA-BBBB-CCCC";
@@ -33,7 +29,7 @@ namespace obnevio.Tests
             form.GetType().GetMethod("activateToolStripButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { activate, EventArgs.Empty });
 
-            Label result = Field<Label>(form, "ActivationResultLabel");
+            Label result = Reflect.Field<Label>(form, "ActivationResultLabel");
             Assert.StartsWith("Activation failed: ", result.Text);
             Assert.Contains("refused", result.Text);
             Assert.Equal(Color.Red, result.ForeColor);
@@ -52,7 +48,7 @@ namespace obnevio.Tests
             using (AboutForm form = new AboutForm())
             {
                 form.Show();
-                Assert.Equal(new DateTime(2031, 5, 17).ToString("D"), Field<Label>(form, "ExpirationLabel").Text);
+                Assert.Equal(new DateTime(2031, 5, 17).ToString("D"), Reflect.Field<Label>(form, "ExpirationLabel").Text);
             }
             Settings.Default.TrialEnd = end;
         }

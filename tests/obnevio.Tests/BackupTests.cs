@@ -10,10 +10,6 @@ namespace obnevio.Tests
 {
     public class BackupTests
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
 
         [Fact]
         public void BackupsAreListedDeletedAndCleanedUpByAge()
@@ -25,7 +21,7 @@ namespace obnevio.Tests
             using (BackupForm form = new BackupForm(new Form1()))
             {
                 form.Show();
-                ListView list = Field<ListView>(form, "BackupsListView");
+                ListView list = Reflect.Field<ListView>(form, "BackupsListView");
                 form.BackupNow();
                 string manual = Directory.GetFiles(backups).Single();
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "db")), File.ReadAllBytes(manual));
@@ -35,12 +31,12 @@ namespace obnevio.Tests
                 string old = Path.Combine(backups, "01.01.2020.01.00.00.0000.Automatic.backup");
                 File.Copy(manual, old);
                 File.SetLastWriteTime(old, DateTime.Now.AddDays(-10));
-                Field<TextBox>(form, "OlderThanTextBox").Text = "7";
+                Reflect.Field<TextBox>(form, "OlderThanTextBox").Text = "7";
                 form.UpdateBackupsListView();
                 ListViewItem oldItem = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == old);
                 Assert.Equal("Automatic", oldItem.SubItems[1].Text);
                 Assert.NotEqual(System.Drawing.Color.White, oldItem.BackColor);
-                Assert.Equal("(1 files will be deleted)", Field<Label>(form, "filesToBeDeletedLabel").Text);
+                Assert.Equal("(1 files will be deleted)", Reflect.Field<Label>(form, "filesToBeDeletedLabel").Text);
                 form.GetType().GetMethod("applyCleanupButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { null, EventArgs.Empty });
                 Assert.Equal(new[] { manual }, Directory.GetFiles(backups));

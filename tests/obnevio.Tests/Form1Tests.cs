@@ -14,15 +14,7 @@ namespace obnevio.Tests
 {
     public class Form1Tests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
-        static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
 
         /// <summary>
         /// Acts on the first open form that matches, from inside whatever modal loop is running. The
@@ -101,19 +93,19 @@ namespace obnevio.Tests
             using (Form1 f = new Form1())
             {
                 WithTrialEnd(DateTime.Now.AddDays(1), f.Show);
-                ListView list = (ListView)Field(f, "AccountsListView");
+                ListView list = (ListView)Reflect.Field<object>(f, "AccountsListView");
 
                 EditAccountForm dialog = new EditAccountForm(f);
                 dialog.Show();
-                ((TextBox)Field(dialog, "TitleTextBox")).Text = "Wallet";
-                Click(dialog, "saveToolStripButton_Click");
+                ((TextBox)Reflect.Field<object>(dialog, "TitleTextBox")).Text = "Wallet";
+                Reflect.Call(dialog, "saveToolStripButton_Click");
                 Assert.Equal(new[] { "Wallet", "EUR" }, new[] { list.Items[0].Text, list.Items[0].SubItems[1].Text });
 
                 dialog = new EditAccountForm((int)list.Items[0].Tag, f);
                 dialog.Show();
-                ((TextBox)Field(dialog, "TitleTextBox")).Text = "Cash";
-                ((ComboBox)Field(dialog, "CurrencyComboBox")).SelectedIndex = 1;
-                Click(dialog, "saveToolStripButton_Click");
+                ((TextBox)Reflect.Field<object>(dialog, "TitleTextBox")).Text = "Cash";
+                ((ComboBox)Reflect.Field<object>(dialog, "CurrencyComboBox")).SelectedIndex = 1;
+                Reflect.Call(dialog, "saveToolStripButton_Click");
                 Assert.Equal(new[] { "Cash", "USD" }, new[] { list.Items[0].Text, list.Items[0].SubItems[1].Text });
                 Assert.Single(list.Items);
             }
@@ -131,17 +123,17 @@ namespace obnevio.Tests
             using (BackupForm b = new BackupForm(f))
             {
                 WithTrialEnd(DateTime.Now.AddDays(1), f.Show);
-                ListView list = (ListView)Field(f, "AccountsListView");
+                ListView list = (ListView)Reflect.Field<object>(f, "AccountsListView");
                 b.Show();
                 b.BackupNow();
 
                 list.Items[0].Selected = true;
                 Timer yes = Answer("Yes");
-                Click(f, "deleteAccountToolStripButton_Click");
+                Reflect.Call(f, "deleteAccountToolStripButton_Click");
                 Assert.True(Done(yes));
                 Assert.Empty(list.Items);
 
-                ((ListView)Field(b, "BackupsListView")).Items[0].Selected = true;
+                ((ListView)Reflect.Field<object>(b, "BackupsListView")).Items[0].Selected = true;
                 Timer ok = Answer("OK");
                 b.RestoreSelectedBackup();
                 Assert.True(Done(ok));
@@ -160,14 +152,14 @@ namespace obnevio.Tests
             using (CurrenciesForm form = new CurrenciesForm())
             {
                 form.Show();
-                ListView list = (ListView)Field(form, "CurrenciesListView");
+                ListView list = (ListView)Reflect.Field<object>(form, "CurrenciesListView");
 
                 list.Items[0].Selected = true;
                 Timer ok = Answer("OK");
-                Click(form, "deleteToolStripButton_Click");
+                Reflect.Call(form, "deleteToolStripButton_Click");
                 Assert.True(Done(ok));
                 list.Items[1].Selected = true;
-                Click(form, "deleteToolStripButton_Click");
+                Reflect.Call(form, "deleteToolStripButton_Click");
             }
             Assert.Equal(new object[] { "Euro" }, Currencies.FindAll2().Rows.Cast<DataRow>().Select(r => r["title"]));
         }
