@@ -60,6 +60,7 @@ namespace obnevio.Activation {
             this.ActivationResultLabel.AutoSize = true;
             this.ActivationResultLabel.Location = new System.Drawing.Point(24, 25);
             this.ActivationResultLabel.Name = "ActivationResultLabel";
+            this.ActivationResultLabel.MinimumSize = new System.Drawing.Size(1, 13);
             this.ActivationResultLabel.Size = new System.Drawing.Size(0, 13);
             this.ActivationResultLabel.TabIndex = 4;
             // 
@@ -68,6 +69,7 @@ namespace obnevio.Activation {
             this.ActivationClientLabel.AutoSize = true;
             this.ActivationClientLabel.Location = new System.Drawing.Point(24, 47);
             this.ActivationClientLabel.Name = "ActivationClientLabel";
+            this.ActivationClientLabel.MinimumSize = new System.Drawing.Size(1, 13);
             this.ActivationClientLabel.Size = new System.Drawing.Size(0, 13);
             this.ActivationClientLabel.TabIndex = 23;
             // 
@@ -76,6 +78,7 @@ namespace obnevio.Activation {
             this.ActivationProductLabel.AutoSize = true;
             this.ActivationProductLabel.Location = new System.Drawing.Point(24, 71);
             this.ActivationProductLabel.Name = "ActivationProductLabel";
+            this.ActivationProductLabel.MinimumSize = new System.Drawing.Size(1, 13);
             this.ActivationProductLabel.Size = new System.Drawing.Size(0, 13);
             this.ActivationProductLabel.TabIndex = 23;
             // 
