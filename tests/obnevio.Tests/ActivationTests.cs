@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using obnevio.Activation;
 using obnevio.Properties;
@@ -26,8 +25,7 @@ namespace obnevio.Tests
 
             key.Text = "AAAA-BBBB-CCCC";
             Assert.True(activate.Enabled);
-            form.GetType().GetMethod("activateToolStripButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { activate, EventArgs.Empty });
+            Reflect.Call(form, "activateToolStripButton_Click");
 
             Label result = Reflect.Field<Label>(form, "ActivationResultLabel");
             Assert.StartsWith("Activation failed: ", result.Text);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using obnevio.Backup;
 using Xunit;
@@ -37,8 +36,7 @@ namespace obnevio.Tests
                 Assert.Equal("Automatic", oldItem.SubItems[1].Text);
                 Assert.NotEqual(System.Drawing.Color.White, oldItem.BackColor);
                 Assert.Equal("(1 files will be deleted)", Reflect.Field<Label>(form, "filesToBeDeletedLabel").Text);
-                form.GetType().GetMethod("applyCleanupButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Reflect.Call(form, "applyCleanupButton_Click");
                 Assert.Equal(new[] { manual }, Directory.GetFiles(backups));
 
                 list.Items[0].Selected = true;
