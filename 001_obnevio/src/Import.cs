@@ -701,6 +701,9 @@ namespace obnevio
         void updateDatagrid()
         {
             bSource.DataSource = table;
+            // Mono does not show a new DataSource of a BindingSource the grid is already bound to: bind again.
+            dataGridView1.DataSource = null;
+            dataGridView1.DataSource = bSource;
 
             //Automatically adjust width of Columns depending on the header/datasize.
             dataGridView1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCellsExceptHeader);

@@ -147,6 +147,8 @@ namespace obnevio.Tests
                     Reflect.Field<ComboBox>(i, "cbDelimiter").SelectedIndex = 2;
                     Reflect.Field<OpenFileDialog>(i, "of1").FileName = csv;
                     Reflect.Call(i, "of1_FileOk");
+                    DataGridView preview = Reflect.Field<DataGridView>(i, "dataGridView1");
+                    Assert.Equal(new[] { "Description", "Date", "Spent", "books", "cinema" }, preview.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).Concat(preview.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value.ToString())));
                     foreach (string column in new[] { "Description", "Date", "Spent" })
                     {
                         Reflect.Field<ListView>(i, "lv1").Items.Cast<ListViewItem>().First(it => it.Text == column).Selected = true;
