@@ -29,9 +29,9 @@ namespace obnevio
 		{
 			Dbi bd = new Dbi();
 			ArrayList al = bd.Query("SELECT accounts.id as Id, accounts.title as Title, accounts.`in` as Received, accounts.out as Spent, accounts.balance as Balance, accounts.created as Created, currencies.id as CurrencyId, currencies.shorthand as Shorthand, currencies.symbol as CurrencySymbol FROM accounts LEFT JOIN currencies ON (accounts.currency_id = currencies.id) WHERE accounts.id=" + AccountId.ToString());
+			bd.Close();
 			// al[0] throws when no account has this id.
 			Hashtable account = (Hashtable)al[0];
-			bd.Close();
 			return new Account(account);
 		}
 		

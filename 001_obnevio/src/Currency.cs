@@ -101,7 +101,7 @@ namespace obnevio {
                     + this.Title.Replace("'", "''") + "','"
                     + this.Shorthand.Replace("'", "''") + "','"
                     + this.Symbol.Replace("'", "''") + "','"
-                    + this.Converted.ToString() + "')";
+                    + this.Converted.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                 dbi.NonQuery(query);
                 // SQLite tracks the last inserted id per connection, so it must be read before
@@ -123,7 +123,7 @@ namespace obnevio {
                 Dbi dbi = new Dbi();
 
                 string query = "UPDATE currencies SET converted = '"
-                    + this.Converted.ToString()
+                    + this.Converted.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + "',title='" + this.Title.Replace("'", "''")
                     + "',shorthand='" + this.Shorthand.Replace("'", "''")
                     + "',symbol='" + this.Symbol.Replace("'", "''")

@@ -594,6 +594,8 @@ namespace obnevio
         /// </summary>
         private void of1_FileOk(object sender, CancelEventArgs e)
         {
+            // A new file is detected again in Auto mode.
+            Delimiter = delimiter[cbDelimiter.SelectedIndex];
             table = ReadFile();
             updateDatagrid();
             txtFileName.Text = of1.FileName;
@@ -790,30 +792,41 @@ namespace obnevio
 
             // The first line sets the schema, so no later line may have more fields than it;
             // Rows.Add rejects a longer array, while shorter rows leave the remaining cells empty.
-            while ((row = sr.ReadLine()) != null)
+            // Such a file, or a header with a repeated name, is shown as an error and left empty.
+            try
             {
-                dataArray = row.Split(Delimiter);
+                while ((row = sr.ReadLine()) != null)
+                {
+                    dataArray = row.Split(Delimiter);
 
-                if (!FirstRowReadCompleted)
-                {
-                    //setup DataTable Schema
-                    myTable.Columns.AddRange(GetColumns(dataArray));
-                }
+                    if (!FirstRowReadCompleted)
+                    {
+                        //setup DataTable Schema
+                        myTable.Columns.AddRange(GetColumns(dataArray));
+                    }
 
-                //continue if completed reading columns
-                if (!FirstRowReadCompleted && chkFirstRow.Checked)
-                {
-                    FirstRowReadCompleted = true;
-                    continue;
-                }
-                else
-                {
-                    myTable.Rows.Add(dataArray);
-                    FirstRowReadCompleted = true;
+                    //continue if completed reading columns
+                    if (!FirstRowReadCompleted && chkFirstRow.Checked)
+                    {
+                        FirstRowReadCompleted = true;
+                        continue;
+                    }
+                    else
+                    {
+                        myTable.Rows.Add(dataArray);
+                        FirstRowReadCompleted = true;
+                    }
                 }
             }
-
-            sr.Close();
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, ex.Source, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                myTable = new DataTable();
+            }
+            finally
+            {
+                sr.Close();
+            }
 
             return myTable;
         }

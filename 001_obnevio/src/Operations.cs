@@ -51,11 +51,11 @@ namespace obnevio
 				}
 			}
 
-			SqlFilter += " AND created >= @date_start";
+			SqlFilter += " AND date(created) >= date(@date_start)";
 			keysArgs.Add( "date_start", DateStart);
 
-			// The end date is compared through date(created) so that any time of day on the last
-			// day still matches, while the start is compared against the raw created value.
+			// Both bounds are compared through date(created), so that any time of day on the first
+			// and the last day still matches.
 			SqlFilter += " AND date(created) <= @date_end";
 			keysArgs.Add( "date_end", DateEnd );
 
@@ -173,7 +173,7 @@ namespace obnevio
 				}
 			}
 
-			SqlFilter += " AND created >= @date_start";
+			SqlFilter += " AND date(created) >= date(@date_start)";
 			keysArgs.Add( "date_start", DateStart);
 
 			SqlFilter += " AND date(created) <= @date_end";
@@ -273,6 +273,7 @@ namespace obnevio
 		{
 			Dbi dbi = new Dbi();
 			ArrayList __user_row = dbi.Query( "SELECT operations.id as Id, operations.description as Description, operations.received as Received, operations.Spent as Spent, operations.balance as Balance, date(operations.created) as `Date`, operations.account_id as AccountId FROM operations WHERE id=" + Id.ToString() );
+			dbi.Close();
 			// Throws if no operation has this id, because the result list is indexed without a
 			// check.
 			Hashtable row = (Hashtable)__user_row[0];
@@ -287,8 +288,6 @@ namespace obnevio
 			this.Date = Convert.ToDateTime(row["Date"]);
 
 			this.AccountId = Convert.ToInt32(row["AccountId"]);
-
-			dbi.Close();
 		}
 
 		public void Save()

@@ -138,12 +138,21 @@ namespace obnevio.Tests
             int acc = NewAccount();
             string csv = Path.Combine(Path.GetTempPath(), "obnevio-accountform-import.csv");
             File.WriteAllText(csv, string.Format("Description;Date;Spent\nbooks;2024-03-01;{0}\ncinema;2024-03-02;{1}\n", 12.5m, 9m));
+            string other = Path.Combine(Path.GetTempPath(), "obnevio-accountform-other.csv");
+            File.WriteAllText(other, "Description,Date\nbooks,2024-03-01\n");
             using (AccountForm f = new AccountForm(acc))
             {
                 f.Show();
                 WhenOpen(i => i is Import, i =>
                 {
                     Reflect.Field<CheckBox>(i, "chkFirstRow").Checked = true;
+                    // In Auto mode each file that is chosen is detected again.
+                    foreach (string file in new[] { other, csv })
+                    {
+                        Reflect.Field<OpenFileDialog>(i, "of1").FileName = file;
+                        Reflect.Call(i, "of1_FileOk");
+                    }
+                    Assert.Equal(3, Reflect.Field<DataGridView>(i, "dataGridView1").Columns.Count);
                     Reflect.Field<ComboBox>(i, "cbDelimiter").SelectedIndex = 2;
                     Reflect.Field<OpenFileDialog>(i, "of1").FileName = csv;
                     Reflect.Call(i, "of1_FileOk");
@@ -162,8 +171,22 @@ namespace obnevio.Tests
                 Assert.Equal(new[] { "cinema", "books" }, Descriptions(f));
                 Assert.Contains("Spent: " + 21.5m.ToString("N2"), Stats(f));
                 Assert.Equal(-21.5m, new Account(acc).Balance);
+
+                // A line longer than the header is shown as an error and leaves the preview empty.
+                File.WriteAllText(other, "Description,Date\nbooks,2024-03-01,12\n");
+                using (Import i = new Import(acc, f))
+                {
+                    i.Show();
+                    bool messageShown = false;
+                    WhenOpen(m => m.GetType().Name.Contains("MessageBox"), m => { messageShown = true; m.Close(); });
+                    Reflect.Field<OpenFileDialog>(i, "of1").FileName = other;
+                    Reflect.Call(i, "of1_FileOk");
+                    Assert.True(messageShown);
+                    Assert.Equal(0, Reflect.Field<DataGridView>(i, "dataGridView1").Columns.Count);
+                }
             }
             File.Delete(csv);
+            File.Delete(other);
         }
     }
 }

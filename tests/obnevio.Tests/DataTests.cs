@@ -84,6 +84,14 @@ namespace obnevio.Tests
             Currency reloaded = new Currency(c.Id);
             Assert.Equal(new object[] { "Euro", "E", 4.5m }, new object[] { reloaded.Title, reloaded.Symbol, reloaded.Converted });
 
+            // A rate saved under a culture with a decimal comma reads back the same elsewhere.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            reloaded.Converted = 2.25m;
+            Assert.True(reloaded.Update());
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            Assert.Equal(2.25m, new Currency(c.Id).Converted);
+
             Assert.True(Currencies.Delete(c.Id.ToString()));
             Assert.Equal(0, Currencies.FindAll2().Rows.Count);
         }
@@ -189,6 +197,8 @@ namespace obnevio.Tests
             Assert.Equal("rent june", Descriptions(Filter(id, "june  rent", "", "", "", "", "Date", "Ascending")));
             // The end date takes any time of that day.
             Assert.Equal("salary june,groceries", Descriptions(Operations.Filter(id, "", new DateTime(2024, 6, 2), new DateTime(2024, 6, 20), "", "", "", "", "Date", "Ascending")));
+            // So does a start date with a time of day later than the operation's.
+            Assert.Equal("groceries", Descriptions(Operations.Filter(id, "", new DateTime(2024, 6, 20, 18, 0, 0), new DateTime(2024, 6, 20), "", "", "", "", "Date", "Ascending")));
             Assert.Equal("rent june,rent july", Descriptions(Filter(id, "", "", "", "100", "500", "Date", "Ascending")));
             Assert.Equal("salary june", Descriptions(Filter(id, "", "1", " ", "", "", "Date", "Ascending")));
             Assert.Equal("salary june,groceries,rent july,rent june", Descriptions(Filter(id, "", "", "", "", "", "Spent", "Ascending")));
