@@ -6,6 +6,15 @@ using System.Windows.Forms;
 using Xunit;
 
 namespace briderex.Tests {
+    // Puts a control in design mode, with no designer services, so its designer can be tried.
+    class DesignSite : System.ComponentModel.ISite {
+        public System.ComponentModel.IComponent Component { get { return null; } }
+        public System.ComponentModel.IContainer Container { get { return null; } }
+        public bool DesignMode { get { return true; } }
+        public string Name { get; set; }
+        public object GetService(Type serviceType) { return null; }
+    }
+
     public class ControlsTests {
         // Raises a control's protected OnXxx method, as a real mouse click would.
         static void Raise(Control c, string method, EventArgs e) {
@@ -65,6 +74,10 @@ namespace briderex.Tests {
                 panel.Collapsed = false;
                 Assert.Equal(90, panel.ExpandedHeight);
                 Assert.Equal(90, panel.Height);
+                // A folded panel stretched above ExpandedHeight keeps a folded height within it.
+                panel.Collapsed = true;
+                panel.Height = 300;
+                Assert.Equal(90, panel.CollapsedHeight);
                 // Turning Collapsible off unfolds the panel and keeps it unfolded.
                 panel.Collapsed = true;
                 panel.Collapsible = false;
@@ -85,14 +98,71 @@ namespace briderex.Tests {
                 Raise(anchor, "OnClick", EventArgs.Empty);
                 object sender = null;
                 panel.AnchorClick += (s, e) => sender = s;
+                int resized = 0;
+                panel.Resize += (s, e) => resized++;
                 panel.Size = new Size(220, 90);
                 Assert.Equal(new Point(204, 74), anchor.Location);
+                Assert.Equal(1, resized);
                 Raise(anchor, "OnClick", EventArgs.Empty);
                 Assert.Same(anchor, sender);
                 panel.ShowAnchor = false;
                 panel.Width = 150;
                 Assert.False(anchor.Visible);
             }
+        }
+
+        [Fact]
+        public void kPanel_HoverLightStopsAfterAQuickLeave() {
+            kPanel panel = new kPanel { IsLightning = true };
+            using (Show(panel)) {
+                Timer timer = (Timer)typeof(kPanel).GetField("timer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+                Raise(panel, "OnMouseEnter", EventArgs.Empty);
+                Raise(panel, "OnMouseLeave", EventArgs.Empty);
+                typeof(kPanel).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { timer, EventArgs.Empty });
+                Assert.False(timer.Enabled);
+            }
+        }
+
+        [Fact]
+        public void kButtonOld_WithoutAnImageDrawsItsText() {
+            kButtonOld button = new kButtonOld { TextCtrl = "Old", Size = new Size(80, 40) };
+            using (Bitmap bitmap = new Bitmap(80, 40))
+            using (Graphics graphics = Graphics.FromImage(bitmap)) {
+                Raise(button, "OnPaint", new PaintEventArgs(graphics, new Rectangle(0, 0, 80, 40)));
+                Assert.Contains(Enumerable.Range(0, 80 * 40), i => bitmap.GetPixel(i % 80, i / 80).A > 0);
+            }
+        }
+
+        [Fact]
+        public void kToolStripButton_KeepsItsArrowAndTakesNoIcon() {
+            using (kToolStripButton button = new kToolStripButton()) {
+                Bitmap arrow = new Bitmap(8, 4);
+                button.ArrowRightImage = arrow;
+                Assert.Same(arrow, button.ArrowRightImage);
+                button.Icon = new Bitmap(16, 20);
+                button.Icon = null;
+                Assert.Null(button.Icon);
+            }
+        }
+
+        [Fact]
+        public void TabControlEx_RemovingATabClosesTheRow() {
+            TabControlEx tabs = new TabControlEx { Site = new DesignSite() };
+            DirectoryTreeDesigner designer = new DirectoryTreeDesigner();
+            designer.Initialize(tabs);
+            int x = tabs.label1.Width;
+            for (int i = 0; i < 4; i++) {
+                kTabButton tab = new kTabButton { ID = i, Location = new Point(x, 1), IsSelected = i == 1 };
+                tab.TextCtrl = "Tab " + i;
+                x += tab.Width;
+                tabs.Controls.Add(tab);
+                tabs.Controls.Add(new kPanel { ID = i });
+            }
+            typeof(DirectoryTreeDesigner).GetMethod("onRemoveTabPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(designer, new object[] { null, EventArgs.Empty });
+            kTabButton[] left = tabs.Controls.OfType<kTabButton>().Where(t => !t.IsDisposed).OrderBy(t => t.ID).ToArray();
+            Assert.Equal(new[] { "Tab 0", "Tab 2", "Tab 3" }, left.Select(t => t.TextCtrl));
+            Assert.Equal(left[0].Right, left[1].Left);
+            Assert.Equal(left[1].Right, left[2].Left);
         }
 
         [Fact]

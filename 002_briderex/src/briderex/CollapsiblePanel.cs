@@ -26,7 +26,7 @@ namespace briderex
         #region Properties
 
         [Category("briderex")]
-        [DefaultValue("Title")]
+        [DefaultValue("label2")]
         public string Title
         {
             get
@@ -220,7 +220,7 @@ namespace briderex
 
         /// <summary>
         /// A user or designer resize is stored as the height for the current state, so the next
-        /// toggle returns to it.
+        /// toggle returns to it. A folded panel keeps at most ExpandedHeight as its folded height.
         /// </summary>
         private void CollapsiblePanel_Resize(object sender, EventArgs e)
         {
@@ -230,7 +230,7 @@ namespace briderex
             }
             else
             {
-                this.CollapsedHeight = this.Height;
+                this.CollapsedHeight = Math.Min(this.Height, this.ExpandedHeight);
             }
         }
 

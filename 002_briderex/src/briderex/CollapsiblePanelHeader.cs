@@ -124,7 +124,7 @@ namespace briderex
                             gbu = new LinearGradientBrush(
                                 new RectangleF(1f, 1f, this.Width - 1, _GradientShare * this.Height - 1f),
                                 _GradientUpperColorStartPressed,
-                                _GradientLowerColorEndPressed, _GradientUpperAppearence);
+                                _GradientUpperColorEndPressed, _GradientUpperAppearence);
                             // The lower brush starts two pixels above the split line, so it
                             // overlaps the upper area and no seam shows between the two fills.
                             gbl = new LinearGradientBrush(
@@ -188,8 +188,8 @@ namespace briderex
 
                 // The inner outline is drawn first at a one pixel inset, then the outer outline at
                 // the very edge.
-                e.Graphics.DrawPolygon(new Pen(_BorderColorInner), pointsBorder(this.Width - 1, this.Height - 1, 1));
-                e.Graphics.DrawPolygon(new Pen(_BorderColorOuter), pointsBorder(this.Width - 1, this.Height - 1, 0));
+                using (Pen pen = new Pen(_BorderColorInner)) e.Graphics.DrawPolygon(pen, pointsBorder(this.Width - 1, this.Height - 1, 1));
+                using (Pen pen = new Pen(_BorderColorOuter)) e.Graphics.DrawPolygon(pen, pointsBorder(this.Width - 1, this.Height - 1, 0));
 
             }
 

@@ -270,7 +270,8 @@ namespace briderex
             }
 
             // Each tab is laid out after the one with the previous ID, so removal closes the gap;
-            // tab 0 returns to just right of label1.
+            // tab 0 returns to just right of label1. The tabs come in ID order, and each one's
+            // slot takes its new position for the tab after it.
             for (int i = 0; i < this.Control.Controls.Count; i++)
             {
                 kTabButton ctrl = Control.Controls[i] as kTabButton;
@@ -284,6 +285,8 @@ namespace briderex
                     {
                     ctrl.Location = new Point(tabEx.label1.Width, tabEx.label1.Location.Y + 1);
                     }
+                    info[ctrl.ID].locationX = ctrl.Location.X;
+                    info[ctrl.ID].locationY = ctrl.Location.Y;
                 }
             }
         }

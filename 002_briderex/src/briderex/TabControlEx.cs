@@ -104,8 +104,8 @@ namespace briderex
       }
 
       // Second pass places each button after the one with the next lower ID, so ID n ends at the
-      // right edge of ID n-1. This relies on the first pass having stored every slot's location
-      // and width.
+      // right edge of ID n-1. This relies on the first pass having stored every slot's width, and
+      // on the buttons coming in ID order, so each moved button's slot is updated for the next.
       for (int i = 0; i < Controls.Count; i++)
       {
         kTabButton button = Controls[i] as kTabButton;
@@ -115,12 +115,13 @@ namespace briderex
 
           if (button.ID != 0)
           {
-            // Reads the left neighbour's slot from the first pass, not its position after this
-            // pass. If the buttons are not already side by side, the gaps can carry over. Example:
-            // ID 0 at x=0, width 80, puts ID 1 at x=80.
+            // Reads the left neighbour's slot as updated in this pass. Example: ID 0 at x=0,
+            // width 80, puts ID 1 at x=80.
             button.Location = new Point(LINE[(button.ID - 1 )].locationX +
               LINE[(button.ID - 1)].width,
                 LINE[(button.ID - 1)].locationY);
+            LINE[button.ID].locationX = button.Location.X;
+            LINE[button.ID].locationY = button.Location.Y;
           }
           // Edges are recomputed after the move, so each panel gets the final span. With x=80 and
           // width 80 the span is 80..159, which is inclusive, hence the -1.

@@ -26,7 +26,7 @@ public class kTabButton : System.Windows.Forms.UserControl
 
     private int id;
     /// <summary>
-    /// A 10x10 bitmap is created with every instance and not released in Dispose.
+    /// A 10x10 bitmap is created with every instance and released in Dispose.
     /// </summary>
     private Bitmap bmp = new Bitmap(10, 10);
     private bool selected;
@@ -66,6 +66,7 @@ public class kTabButton : System.Windows.Forms.UserControl
             {
                 components.Dispose();
             }
+            bmp.Dispose();
         }
         base.Dispose(disposing);
     }
@@ -630,7 +631,9 @@ public class kTabButton : System.Windows.Forms.UserControl
             // Width is measured text plus 20 pixels of padding, and height is fixed at 23, the
             // same rule OnPaint applies.
             _Text = value;
-            SizeF sizeofString = this.CreateGraphics().MeasureString(_Text, Font);
+            SizeF sizeofString;
+            using (Graphics graphics = this.CreateGraphics())
+                sizeofString = graphics.MeasureString(_Text, Font);
             Width = (int)sizeofString.Width + 20;
             Height = 23;
             this.Refresh();

@@ -108,6 +108,14 @@ namespace briderex
                 this.Click(this, e);
         }
 
+        /// <summary>
+        /// A click on the button's own surface, outside the children, reaches Click the same way.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            c_Click(this, e);
+        }
+
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(kButton));
@@ -654,8 +662,8 @@ namespace briderex
 
                 // The inner border is drawn before the outer, so where the two outlines touch, the
                 // outer colour wins.
-                e.Graphics.DrawPolygon(new Pen(this.borderColorInner), this.pointsBorder(this.Width - 1, this.Height - 1, 1));
-                e.Graphics.DrawPolygon(new Pen(this.borderColorOuter), this.pointsBorder(this.Width - 1, this.Height - 1, 0));
+                using (Pen pen = new Pen(this.borderColorInner)) e.Graphics.DrawPolygon(pen, this.pointsBorder(this.Width - 1, this.Height - 1, 1));
+                using (Pen pen = new Pen(this.borderColorOuter)) e.Graphics.DrawPolygon(pen, this.pointsBorder(this.Width - 1, this.Height - 1, 0));
             }
             else
             {

@@ -281,7 +281,8 @@ namespace briderex
 			set {
 				bmpImage = value;
 				// The grey copy is rebuilt on every assignment, so the disabled image always
-				// matches the current one.
+				// matches the current one; the old copy is released.
+				if (bmpGrayImage != null) bmpGrayImage.Dispose();
 				bmpGrayImage = ConvertToGrayscale(bmpImage);
 				this.Refresh();
 			}
@@ -427,7 +428,7 @@ namespace briderex
 						// spans the area inside the outer border.
 						myBrushGradientUpper = new LinearGradientBrush(
 						new RectangleF(1, 1, this.Width - 1, _GradientShare * this.Height - 1),
-						_GradientUpperColorStartPressed, _GradientLowerColorEndPressed, _GradientUpperAppearence);
+						_GradientUpperColorStartPressed, _GradientUpperColorEndPressed, _GradientUpperAppearence);
 
 						myBrushGradientLower = new LinearGradientBrush(
 						new RectangleF(1, _GradientShare * this.Height - 2, this.Width - 1, (1 - _GradientShare) * this.Height),
@@ -475,8 +476,8 @@ namespace briderex
 
 				// The inner border is drawn one pixel in, then the outer border at the edge,
 				// giving a two-tone frame.
-				e.Graphics.DrawPolygon(new Pen(_BorderColorInner), this.pointsBorder(this.Width - 1, this.Height - 1, 1));
-				e.Graphics.DrawPolygon(new Pen(_BorderColorOuter), this.pointsBorder(this.Width - 1, this.Height - 1, 0));
+				using (Pen pen = new Pen(_BorderColorInner)) e.Graphics.DrawPolygon(pen, this.pointsBorder(this.Width - 1, this.Height - 1, 1));
+				using (Pen pen = new Pen(_BorderColorOuter)) e.Graphics.DrawPolygon(pen, this.pointsBorder(this.Width - 1, this.Height - 1, 0));
 			}
 
 			// In anchor mode only the small marker in the top-left corner is drawn. The early
@@ -499,6 +500,8 @@ namespace briderex
 				e.Graphics.DrawLine(solidLight, new Point(10, 7), new Point(10, 9));
 				e.Graphics.DrawLine(transLight, new Point(11, 7), new Point(11, 11));
 				e.Graphics.DrawLine(transLight, new Point(8, 11), new Point(10, 11));
+				solidLight.Dispose();
+				transLight.Dispose();
 				return;
 			}
 
@@ -509,7 +512,7 @@ namespace briderex
 			// ImageAboveText stacks the image over the text with a 5 pixel gap, and the pair is
 			// centred vertically. For example, with Height 60, an image 16 high and text 13 high:
 			// imageY = (60-16-13)/2 = 15 and textY = 5+16+15 = 36.
-			if (_buttonStyle == ImageDisplayStyle.ImageAboveText) {
+			if (_buttonStyle == ImageDisplayStyle.ImageAboveText && bmpImage != null) {
 				if (_buttontSyleAlignement == TextAlignement.Center) {
 					imageX = (this.Width - bmpImage.Width) / 2;
 					imageY = (int)((this.Height - bmpImage.Height - textSize.Height) / 2);
@@ -579,7 +582,7 @@ namespace briderex
 						textX, textY
 					);
 				}
-			} else if (_buttonStyle == ImageDisplayStyle.ImageBeforeText) {
+			} else if (_buttonStyle == ImageDisplayStyle.ImageBeforeText && bmpImage != null) {
 				// ImageBeforeText places the image first, then the text 5 pixels to its right.
 				// Centre alignment centres the combined width without that gap. Right alignment
 				// leaves 5 pixels before the text and 5 after it, which gives the -10.
@@ -605,8 +608,8 @@ namespace briderex
 				}
 
 				if (this.Enabled) {
-					// The text's vertical offset is the absolute height difference, so it sits
-					// lower than imageY whichever of the two is taller.
+					// The text is moved by half the height difference, so its centre lines up with
+					// the image's whichever of the two is taller.
 					if (bmpImage.Height > textSize.Height) {
 						e.Graphics.DrawString(
 						_Text, this.Font,
@@ -617,7 +620,7 @@ namespace briderex
 						e.Graphics.DrawString(
 						_Text, this.Font,
 						new SolidBrush(this.ForeColor),
-						imageX + bmpImage.Width + 5, imageY + (textSize.Height - bmpImage.Height) / 2
+						imageX + bmpImage.Width + 5, imageY - (textSize.Height - bmpImage.Height) / 2
 						);
 					}
 					e.Graphics.DrawImage(
@@ -635,14 +638,14 @@ namespace briderex
 						e.Graphics.DrawString(
 							_Text, this.Font,
 							new SolidBrush(this._TextDisabled),
-							imageX + bmpImage.Width + 5, imageY + (textSize.Height - bmpImage.Height) / 2
+							imageX + bmpImage.Width + 5, imageY - (textSize.Height - bmpImage.Height) / 2
 						);
 					}
 					e.Graphics.DrawImage(bmpGrayImage, imageX, imageY);
 				}
 			} else {
-				// In text-only mode the image is ignored. The text is placed with the same 5 pixel
-				// margin for Left and Right alignment.
+				// In text-only mode, or with no image set, the image is ignored. The text is placed
+				// with the same 5 pixel margin for Left and Right alignment.
 				if (_buttontSyleAlignement == TextAlignement.Center) {
 					textX = (int)(this.Width - textSize.Width) / 2;
 					textY = (int)(this.Height - textSize.Height) / 2;
@@ -1021,6 +1024,9 @@ namespace briderex
 			if (disposing) {
 				if (components != null) {
 					components.Dispose();
+				}
+				if (bmpGrayImage != null) {
+					bmpGrayImage.Dispose();
 				}
 			}
 			base.Dispose(disposing);

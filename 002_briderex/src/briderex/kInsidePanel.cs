@@ -113,35 +113,35 @@ namespace briderex
         {
             // Width - 1 and Height - 1 keep the right and bottom lines inside the client area,
             // which ends one pixel short of Width and Height.
-            e.Graphics.FillPolygon((Brush)new SolidBrush(_TextPanelBackColor), pointsTextBox(this.Width - 1, this.Height - 1));
-            e.Graphics.DrawString(_Text, this.Font, (Brush)(new SolidBrush(ForeColor)), textLocation(e.Graphics.MeasureString(_Text, this.Font)));
+            using (Brush brush = new SolidBrush(_TextPanelBackColor)) e.Graphics.FillPolygon(brush, pointsTextBox(this.Width - 1, this.Height - 1));
+            using (Brush brush = new SolidBrush(ForeColor)) e.Graphics.DrawString(_Text, this.Font, brush, textLocation(e.Graphics.MeasureString(_Text, this.Font)));
 
             if (MouseOver)
             {
                 // On hover the inner border is a full closed outline one pixel in; otherwise only
                 // the top and left part is drawn.
-                e.Graphics.DrawPolygon(new Pen(_InnerBorderColor), pointsBorder(this.Width - 1, this.Height - 1, 1));
-                e.Graphics.DrawPolygon(new Pen(_BorderColor), pointsBorder(this.Width - 1, this.Height - 1, 0));
+                using (Pen pen = new Pen(_InnerBorderColor)) e.Graphics.DrawPolygon(pen, pointsBorder(this.Width - 1, this.Height - 1, 1));
+                using (Pen pen = new Pen(_BorderColor)) e.Graphics.DrawPolygon(pen, pointsBorder(this.Width - 1, this.Height - 1, 0));
             }
             else
             {
-                e.Graphics.DrawLines(new Pen(_InnerBorderColor), pointsInnerBorder(this.Width - 1, this.Height - 1));
-                e.Graphics.DrawPolygon(new Pen(_BorderColor), pointsBorder(this.Width - 1, this.Height - 1, 0));
+                using (Pen pen = new Pen(_InnerBorderColor)) e.Graphics.DrawLines(pen, pointsInnerBorder(this.Width - 1, this.Height - 1));
+                using (Pen pen = new Pen(_BorderColor)) e.Graphics.DrawPolygon(pen, pointsBorder(this.Width - 1, this.Height - 1, 0));
             }
         }
 
         protected override void OnResize(EventArgs eventargs)
         {
+            base.OnResize(eventargs);
             if (_ShowAnchor)
             {
                 // 16 pixels in from the edges for a 14-pixel button leaves a 2-pixel gap to the
                 // border.
                 kButtonAnchor.Location = new Point(this.Width - 16, this.Height - 16);
+                kButtonAnchor.Visible = true;
             }
             else
             {
-                // Once hidden, the button is not made visible again here when ShowAnchor is set
-                // back to true.
                 kButtonAnchor.Visible = false;
             }
 

@@ -48,7 +48,8 @@ namespace briderex
 				this._ShowButton = false;
 			}
 			// Saved once here and restored by the hover timer while fading out.
-			this.graphicsState = this.CreateGraphics().Save();
+			using (Graphics graphics = this.CreateGraphics())
+				this.graphicsState = graphics.Save();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -114,16 +115,20 @@ namespace briderex
 			LinearGradientBrush brush2 = new LinearGradientBrush(new RectangleF(0f, (this._GradientShare * this.Height) - 1f, (float)this.Width, ((1f - this._GradientShare) * this.Height) + 1f), this._GradientLowerColorStart, this._GradientLowerColorEnd, this._GradientLowerAppearence);
 			e.Graphics.FillPolygon(brush, this.pointsGradientUpper(this.Width - 1, this.Height - 1));
 			e.Graphics.FillPolygon(brush2, this.pointsGradientLower(this.Width - 1, this.Height - 1));
+			brush.Dispose();
+			brush2.Dispose();
 			if (this._ShowButton)
 			{
 				// With a button the outline is an open polyline from ButtonLeft round the panel to
 				// ButtonRight, leaving the top edge between them undrawn as the gap.
-				e.Graphics.DrawLines(new Pen(this._BorderColor), this.pointsBorder(this.Width - 1, this.Height - 1, this._ShowButton, this._ButtonLeft, this._ButtonRight));
+				using (Pen pen = new Pen(this._BorderColor))
+					e.Graphics.DrawLines(pen, this.pointsBorder(this.Width - 1, this.Height - 1, this._ShowButton, this._ButtonLeft, this._ButtonRight));
 			}
 			else
 			{
 				// Without a button the outline is closed, so the top edge is drawn in full.
-				e.Graphics.DrawPolygon(new Pen(this._BorderColor), this.pointsBorder(this.Width - 1, this.Height - 1, this._ShowButton, this._ButtonLeft, this._ButtonRight));
+				using (Pen pen = new Pen(this._BorderColor))
+					e.Graphics.DrawPolygon(pen, this.pointsBorder(this.Width - 1, this.Height - 1, this._ShowButton, this._ButtonLeft, this._ButtonRight));
 			}
 		}
 
@@ -513,7 +518,8 @@ namespace briderex
 		/// <summary>
 		/// On hover, each 70 ms tick lays a white wash whose alpha grows by 10, so the tints are
 		/// 10, 20 and 30 before the timer stops once alpha passes 30. After the mouse leaves, alpha
-		/// falls by 10 per tick and the panel is repainted under a lighter wash.
+		/// falls by 10 per tick and the panel is repainted under a lighter wash, until it is below
+		/// 20 and the timer stops.
 		/// </summary>
 		private void timer1_Tick(object sender, EventArgs e)
 		{
@@ -522,6 +528,7 @@ namespace briderex
 			{
 				SolidBrush brush = new SolidBrush(Color.FromArgb(this.lightWith, 0xff, 0xff, 0xff));
 				g.FillRectangle(brush, g.ClipBounds);
+				brush.Dispose();
 				this.lightWith += 10;
 				if (this.lightWith > 30)
 				{
@@ -535,7 +542,13 @@ namespace briderex
 				this.Refresh();
 				SolidBrush brush2 = new SolidBrush(Color.FromArgb(this.lightWith, 0xff, 0xff, 0xff));
 				g.FillRectangle(brush2, g.ClipBounds);
+				brush2.Dispose();
 			}
+			else
+			{
+				this.timer1.Stop();
+			}
+			g.Dispose();
 		}
 	}
 }

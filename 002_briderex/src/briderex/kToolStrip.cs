@@ -281,6 +281,7 @@ namespace briderex
 				if (isBigIsh == true)
 				{
 					points[count] = new PointF(cornerFeatherHalf, cornerFeatherHalf); // 225 sw
+					++count;
 				}
 				points[count] = new PointF(0, _CornerFeather); // 270 s
 				++count;
@@ -412,6 +413,7 @@ namespace briderex
 				if (isBigIsh == true)
 				{
 					points[count] = new PointF(cornerFeatherHalf + aDistance, cornerFeatherHalf + aDistance); // 225 sw
+					++count;
 				}
 				points[count] = new PointF(0 + aDistance, _CornerFeather); // 270 s
 			}

@@ -21,7 +21,10 @@ namespace briderex
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
-            button1.Dispose();
+            if (disposing)
+            {
+                button1.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

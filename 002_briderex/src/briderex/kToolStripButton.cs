@@ -142,9 +142,9 @@ namespace briderex
             {
                 this.button1.Icon.Image = value;
                 // With the icon above the text, the icon element's height is set to the image
-                // height so the caption starts below the whole image. The other layout leaves the
-                // height unchanged.
-                if (this.button1.TextImageRelation.ToString() == "ImageAboveText")
+                // height so the caption starts below the whole image. The other layout, or no
+                // image, leaves the height unchanged.
+                if (this.button1.TextImageRelation.ToString() == "ImageAboveText" && value != null)
                 {
                     this.button1.Icon.Height = this.button1.Icon.Image.Height;
                 }
@@ -161,6 +161,7 @@ namespace briderex
             get { return this.arrowRight; }
             set
             {
+                this.arrowRight = value;
                 this.button1.ArrowRightImage = value;
                 this.button1.GenerateArrows();
                 this.button1.ChangeTextImageRelation();
