@@ -39,7 +39,7 @@ namespace obnevio
 
 		private kToolStripButton productPageToolStripButton;
 
-		private kToolStripButton supportPageToolStripButton1;
+		private kToolStripButton supportPageToolStripButton;
 
 		private ToolStripSeparator toolStripSeparator1;
 
@@ -71,7 +71,7 @@ namespace obnevio
 			kToolStrip1 = new kToolStrip();
 			toolStripLabel1 = new ToolStripLabel();
 			productPageToolStripButton = new kToolStripButton();
-			supportPageToolStripButton1 = new kToolStripButton();
+			supportPageToolStripButton = new kToolStripButton();
 			toolStripSeparator1 = new ToolStripSeparator();
 			cancelToolStripButton = new kToolStripButton();
 			panel1.SuspendLayout();
@@ -164,7 +164,7 @@ namespace obnevio
 			{
 				toolStripLabel1,
 				productPageToolStripButton,
-				supportPageToolStripButton1,
+				supportPageToolStripButton,
 				toolStripSeparator1,
 				cancelToolStripButton
 			});
@@ -207,35 +207,35 @@ namespace obnevio
 			productPageToolStripButton.Size = new Size(112, 41);
 			productPageToolStripButton.Text = "New Ope";
 			productPageToolStripButton.TextImageRelation = kButton.TextImageRelationOptions.ImageBeforeText;
-			productPageToolStripButton.Click += saveToolStripButton_Click;
-			supportPageToolStripButton1.ArrowRightImage = null;
-			supportPageToolStripButton1.BackColor = Color.Transparent;
-			supportPageToolStripButton1.BorderColorInner = Color.FromArgb(130, 148, 174);
-			supportPageToolStripButton1.BorderColorOuter = Color.Black;
-			supportPageToolStripButton1.ControlText = "Support Page";
-			supportPageToolStripButton1.GradientLowerColorEnd = Color.FromArgb(76, 116, 163);
-			supportPageToolStripButton1.GradientLowerColorEndLight = Color.Transparent;
-			supportPageToolStripButton1.GradientLowerColorEndPressed = Color.Transparent;
-			supportPageToolStripButton1.GradientLowerColorStart = Color.FromArgb(20, 30, 47);
-			supportPageToolStripButton1.GradientLowerColorStartLight = Color.Transparent;
-			supportPageToolStripButton1.GradientLowerColorStartPressed = Color.Transparent;
-			supportPageToolStripButton1.GradientUpperColorEnd = Color.FromArgb(55, 67, 88);
-			supportPageToolStripButton1.GradientUpperColorEndLight = Color.Transparent;
-			supportPageToolStripButton1.GradientUpperColorEndPressed = Color.Transparent;
-			supportPageToolStripButton1.GradientUpperColorStart = Color.FromArgb(147, 152, 170);
-			supportPageToolStripButton1.GradientUpperColorStartLight = Color.Transparent;
-			supportPageToolStripButton1.GradientUpperColorStartPressed = Color.Transparent;
-			supportPageToolStripButton1.Icon = (Image)resources.GetObject("supportPageToolStripButton1.Icon");
-			supportPageToolStripButton1.Name = "supportPageToolStripButton1";
-			supportPageToolStripButton1.NormalForeColor = Color.White;
-			supportPageToolStripButton1.OnClickForeColor = Color.Empty;
-			supportPageToolStripButton1.OnHoverColor = true;
-			supportPageToolStripButton1.OnHoverForeColor = Color.White;
-			supportPageToolStripButton1.Padding = new Padding(10);
-			supportPageToolStripButton1.Size = new Size(113, 41);
-			supportPageToolStripButton1.Text = "New Ope";
-			supportPageToolStripButton1.TextImageRelation = kButton.TextImageRelationOptions.ImageBeforeText;
-			supportPageToolStripButton1.Click += kToolStripButton1_Click;
+			productPageToolStripButton.Click += productPageToolStripButton_Click;
+			supportPageToolStripButton.ArrowRightImage = null;
+			supportPageToolStripButton.BackColor = Color.Transparent;
+			supportPageToolStripButton.BorderColorInner = Color.FromArgb(130, 148, 174);
+			supportPageToolStripButton.BorderColorOuter = Color.Black;
+			supportPageToolStripButton.ControlText = "Support Page";
+			supportPageToolStripButton.GradientLowerColorEnd = Color.FromArgb(76, 116, 163);
+			supportPageToolStripButton.GradientLowerColorEndLight = Color.Transparent;
+			supportPageToolStripButton.GradientLowerColorEndPressed = Color.Transparent;
+			supportPageToolStripButton.GradientLowerColorStart = Color.FromArgb(20, 30, 47);
+			supportPageToolStripButton.GradientLowerColorStartLight = Color.Transparent;
+			supportPageToolStripButton.GradientLowerColorStartPressed = Color.Transparent;
+			supportPageToolStripButton.GradientUpperColorEnd = Color.FromArgb(55, 67, 88);
+			supportPageToolStripButton.GradientUpperColorEndLight = Color.Transparent;
+			supportPageToolStripButton.GradientUpperColorEndPressed = Color.Transparent;
+			supportPageToolStripButton.GradientUpperColorStart = Color.FromArgb(147, 152, 170);
+			supportPageToolStripButton.GradientUpperColorStartLight = Color.Transparent;
+			supportPageToolStripButton.GradientUpperColorStartPressed = Color.Transparent;
+			supportPageToolStripButton.Icon = (Image)resources.GetObject("supportPageToolStripButton.Icon");
+			supportPageToolStripButton.Name = "supportPageToolStripButton";
+			supportPageToolStripButton.NormalForeColor = Color.White;
+			supportPageToolStripButton.OnClickForeColor = Color.Empty;
+			supportPageToolStripButton.OnHoverColor = true;
+			supportPageToolStripButton.OnHoverForeColor = Color.White;
+			supportPageToolStripButton.Padding = new Padding(10);
+			supportPageToolStripButton.Size = new Size(113, 41);
+			supportPageToolStripButton.Text = "New Ope";
+			supportPageToolStripButton.TextImageRelation = kButton.TextImageRelationOptions.ImageBeforeText;
+			supportPageToolStripButton.Click += supportPageToolStripButton_Click;
 			toolStripSeparator1.Name = "toolStripSeparator1";
 			toolStripSeparator1.Size = new Size(6, 44);
 			cancelToolStripButton.ArrowRightImage = null;
@@ -265,7 +265,7 @@ namespace obnevio
 			cancelToolStripButton.Size = new Size(74, 41);
 			cancelToolStripButton.Text = "New Account";
 			cancelToolStripButton.TextImageRelation = kButton.TextImageRelationOptions.ImageBeforeText;
-			cancelToolStripButton.Click += bOk_Click;
+			cancelToolStripButton.Click += cancelToolStripButton_Click;
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			base.ClientSize = new Size(370, 253);
@@ -304,7 +304,7 @@ namespace obnevio
 		/// <summary>
 		/// Wired to the Close button.
 		/// </summary>
-		private void bOk_Click(object sender, EventArgs e)
+		private void cancelToolStripButton_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -326,7 +326,7 @@ namespace obnevio
 		/// <summary>
 		/// Wired to the Product Page button in InitializeComponent.
 		/// </summary>
-		private void saveToolStripButton_Click(object sender, EventArgs e)
+		private void productPageToolStripButton_Click(object sender, EventArgs e)
 		{
 			string url = "http://www.homesoft.example/products/khomeaccounting.html";
 			// Starting a URL goes through the shell, which opens it in the default browser.
@@ -336,7 +336,7 @@ namespace obnevio
 		/// <summary>
 		/// Wired to the Support Page button.
 		/// </summary>
-		private void kToolStripButton1_Click(object sender, EventArgs e)
+		private void supportPageToolStripButton_Click(object sender, EventArgs e)
 		{
 			string url = "http://www.homesoft.example/support.html";
 			System.Diagnostics.Process.Start(url);

@@ -55,7 +55,7 @@ namespace obnevio
 			p.Add("account_id", id);
 			DataTable record = DAL.SQLite.Query("SELECT * FROM accounts WHERE id=@account_id", p);
 			DAL.SQLite.Close();
-			this.Id = this.Id = Convert.ToInt16(record.Rows[0]["id"]);
+			this.Id = Convert.ToInt16(record.Rows[0]["id"]);
 			this.Title = Convert.ToString(record.Rows[0]["title"]);
 			// The amounts go through text and are parsed as currency under the current culture.
 			this.Received = decimal.Parse(record.Rows[0]["in"].ToString(), NumberStyles.Currency);

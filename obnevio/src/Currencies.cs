@@ -21,7 +21,6 @@ namespace obnevio {
                 CurrenciesList.Add(new Currency(row));
             }
 
-            al = null;
             dbi.Close();
 
         }
@@ -30,7 +29,7 @@ namespace obnevio {
         /// Returns every column of every currency. The connection is closed before the table is
         /// handed back.
         /// </summary>
-        public static DataTable FindAll2() { 
+        public static DataTable FindAllTable() { 
             SQLite.Connect();
             DataTable dt = SQLite.Query("SELECT * FROM currencies");
             SQLite.Close();

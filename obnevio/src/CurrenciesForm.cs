@@ -22,7 +22,7 @@ namespace obnevio {
         public void UpdateCurrenciesListView() {
             CurrenciesListView.BeginUpdate();
             CurrenciesListView.Items.Clear();
-            foreach (DataRow row in Currencies.FindAll2().Rows) {
+            foreach (DataRow row in Currencies.FindAllTable().Rows) {
                 ListViewItem itm = new ListViewItem(Convert.ToString(row["title"]));
                 itm.Tag = Convert.ToInt32(row["id"]);
                 itm.SubItems.Add(Convert.ToString(row["shorthand"]));

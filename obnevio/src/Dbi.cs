@@ -30,7 +30,7 @@ namespace obnevio
 		}
 		
 		/*
-		 * Funзгo que retorna um array de Hashs contendo os dados de uma query
+		 * Função que retorna um array de Hashs contendo os dados de uma query
 		 */ 
 		public ArrayList Query(string query)
 		{
@@ -63,7 +63,7 @@ namespace obnevio
 		}
 		
 		/*
-		 * Funзгo que executa uma query em modo nгo consulta
+		 * Função que executa uma query em modo não consulta
 		 */
 		public void NonQuery(string query)
 		{
@@ -81,7 +81,7 @@ namespace obnevio
 		}
 		
 		/*
-		 * Funзгo que executa uma query de SELECT COUNT(*)
+		 * Função que executa uma query de SELECT COUNT(*)
 		 */
 		public decimal QueryScalar(string query)
 		{
@@ -101,7 +101,7 @@ namespace obnevio
 		}
 		
 		/*
-		 * Funзгo que pega o ultimo ID inserido na base de dados
+		 * Função que pega o ultimo ID inserido na base de dados
 		 */ 
 		public int LastInsertId()
 		{
@@ -122,7 +122,7 @@ namespace obnevio
 		}
 		
 		/*
-		 * Funзгo que pega os nomes das colunas de uma tabela
+		 * Função que pega os nomes das colunas de uma tabela
 		 */ 
 		public DataTable GetColumns(string table)
 		{
@@ -134,7 +134,7 @@ namespace obnevio
 		}
 		
 		/*
-		 * Funcao que fecha a conexгo com a base de dados
+		 * Funcao que fecha a conexão com a base de dados
 		 */
 		public void Close()
 		{

@@ -58,7 +58,7 @@ namespace obnevio
         BindingSource bSource = new BindingSource();
         private briderex.kToolStrip kToolStrip1;
         private ToolStripLabel toolStripLabel1;
-        private briderex.kToolStripButton activateToolStripButton;
+        private briderex.kToolStripButton importToolStripButton;
         private ToolStripSeparator toolStripSeparator1;
         private briderex.kToolStripButton cancelToolStripButton;
 
@@ -109,7 +109,7 @@ namespace obnevio
             this.label4 = new Label();
             this.kToolStrip1 = new briderex.kToolStrip();
             this.toolStripLabel1 = new ToolStripLabel();
-            this.activateToolStripButton = new briderex.kToolStripButton();
+            this.importToolStripButton = new briderex.kToolStripButton();
             this.toolStripSeparator1 = new ToolStripSeparator();
             this.cancelToolStripButton = new briderex.kToolStripButton();
             this.groupBox1.SuspendLayout();
@@ -435,7 +435,7 @@ namespace obnevio
             this.kToolStrip1.GripStyle = ToolStripGripStyle.Hidden;
             this.kToolStrip1.Items.AddRange(new ToolStripItem[] {
             this.toolStripLabel1,
-            this.activateToolStripButton,
+            this.importToolStripButton,
             this.toolStripSeparator1,
             this.cancelToolStripButton});
             this.kToolStrip1.Location = new Point(0, 0);
@@ -454,36 +454,36 @@ namespace obnevio
             this.toolStripLabel1.Size = new Size(47, 41);
             this.toolStripLabel1.Text = "Import";
             // 
-            // activateToolStripButton
+            // importToolStripButton
             // 
-            this.activateToolStripButton.ArrowRightImage = null;
-            this.activateToolStripButton.BackColor = Color.Transparent;
-            this.activateToolStripButton.BorderColorInner = Color.FromArgb(((int)(((byte)(130)))), ((int)(((byte)(148)))), ((int)(((byte)(174)))));
-            this.activateToolStripButton.BorderColorOuter = Color.Black;
-            this.activateToolStripButton.ControlText = "Import";
-            this.activateToolStripButton.GradientLowerColorEnd = Color.FromArgb(((int)(((byte)(76)))), ((int)(((byte)(116)))), ((int)(((byte)(163)))));
-            this.activateToolStripButton.GradientLowerColorEndLight = Color.Transparent;
-            this.activateToolStripButton.GradientLowerColorEndPressed = Color.Transparent;
-            this.activateToolStripButton.GradientLowerColorStart = Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(30)))), ((int)(((byte)(47)))));
-            this.activateToolStripButton.GradientLowerColorStartLight = Color.Transparent;
-            this.activateToolStripButton.GradientLowerColorStartPressed = Color.Transparent;
-            this.activateToolStripButton.GradientUpperColorEnd = Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(67)))), ((int)(((byte)(88)))));
-            this.activateToolStripButton.GradientUpperColorEndLight = Color.Transparent;
-            this.activateToolStripButton.GradientUpperColorEndPressed = Color.Transparent;
-            this.activateToolStripButton.GradientUpperColorStart = Color.FromArgb(((int)(((byte)(147)))), ((int)(((byte)(152)))), ((int)(((byte)(170)))));
-            this.activateToolStripButton.GradientUpperColorStartLight = Color.Transparent;
-            this.activateToolStripButton.GradientUpperColorStartPressed = Color.Transparent;
-            this.activateToolStripButton.Icon = ((Image)(resources.GetObject("activateToolStripButton.Icon")));
-            this.activateToolStripButton.Name = "activateToolStripButton";
-            this.activateToolStripButton.NormalForeColor = Color.White;
-            this.activateToolStripButton.OnClickForeColor = Color.Empty;
-            this.activateToolStripButton.OnHoverColor = true;
-            this.activateToolStripButton.OnHoverForeColor = Color.White;
-            this.activateToolStripButton.Padding = new Padding(10);
-            this.activateToolStripButton.Size = new Size(80, 41);
-            this.activateToolStripButton.Text = "New Ope";
-            this.activateToolStripButton.TextImageRelation = briderex.kButton.TextImageRelationOptions.ImageAboveText;
-            this.activateToolStripButton.Click += new EventHandler(this.bImport_Click);
+            this.importToolStripButton.ArrowRightImage = null;
+            this.importToolStripButton.BackColor = Color.Transparent;
+            this.importToolStripButton.BorderColorInner = Color.FromArgb(((int)(((byte)(130)))), ((int)(((byte)(148)))), ((int)(((byte)(174)))));
+            this.importToolStripButton.BorderColorOuter = Color.Black;
+            this.importToolStripButton.ControlText = "Import";
+            this.importToolStripButton.GradientLowerColorEnd = Color.FromArgb(((int)(((byte)(76)))), ((int)(((byte)(116)))), ((int)(((byte)(163)))));
+            this.importToolStripButton.GradientLowerColorEndLight = Color.Transparent;
+            this.importToolStripButton.GradientLowerColorEndPressed = Color.Transparent;
+            this.importToolStripButton.GradientLowerColorStart = Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(30)))), ((int)(((byte)(47)))));
+            this.importToolStripButton.GradientLowerColorStartLight = Color.Transparent;
+            this.importToolStripButton.GradientLowerColorStartPressed = Color.Transparent;
+            this.importToolStripButton.GradientUpperColorEnd = Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(67)))), ((int)(((byte)(88)))));
+            this.importToolStripButton.GradientUpperColorEndLight = Color.Transparent;
+            this.importToolStripButton.GradientUpperColorEndPressed = Color.Transparent;
+            this.importToolStripButton.GradientUpperColorStart = Color.FromArgb(((int)(((byte)(147)))), ((int)(((byte)(152)))), ((int)(((byte)(170)))));
+            this.importToolStripButton.GradientUpperColorStartLight = Color.Transparent;
+            this.importToolStripButton.GradientUpperColorStartPressed = Color.Transparent;
+            this.importToolStripButton.Icon = ((Image)(resources.GetObject("importToolStripButton.Icon")));
+            this.importToolStripButton.Name = "importToolStripButton";
+            this.importToolStripButton.NormalForeColor = Color.White;
+            this.importToolStripButton.OnClickForeColor = Color.Empty;
+            this.importToolStripButton.OnHoverColor = true;
+            this.importToolStripButton.OnHoverForeColor = Color.White;
+            this.importToolStripButton.Padding = new Padding(10);
+            this.importToolStripButton.Size = new Size(80, 41);
+            this.importToolStripButton.Text = "New Ope";
+            this.importToolStripButton.TextImageRelation = briderex.kButton.TextImageRelationOptions.ImageAboveText;
+            this.importToolStripButton.Click += new EventHandler(this.bImport_Click);
             // 
             // toolStripSeparator1
             // 
@@ -890,8 +890,7 @@ namespace obnevio
 
                 for (int j = 0; j < lv3.Items.Count; j++)
                 {
-                    String[] tmpk = null;
-                    tmpk = lv3.Items[j].Tag.ToString().Split(';');
+                    String[] tmpk = lv3.Items[j].Tag.ToString().Split(';');
 
                     int tmp = Convert.ToInt16(tmpk[0]);
                     HashDatabase[tmp] = Convert.ToInt16(tmpk[1]);

@@ -14,9 +14,9 @@ namespace obnevio
 		{
 			Dbi dbi = new Dbi();
 
-			ArrayList __user_row = dbi.Query( "SELECT operations.id as Id, operations.description as Description, operations.received as Received, operations.Spent as Spent, operations.balance as Balance, date(operations.created) as `Date`, operations.account_id as AccountId FROM operations WHERE account_id=" + AccountId.ToString() );
+			ArrayList rows = dbi.Query( "SELECT operations.id as Id, operations.description as Description, operations.received as Received, operations.Spent as Spent, operations.balance as Balance, date(operations.created) as `Date`, operations.account_id as AccountId FROM operations WHERE account_id=" + AccountId.ToString() );
 
-			foreach (Hashtable row in __user_row) {
+			foreach (Hashtable row in rows) {
 				OperationsList.Add( new Operation( row ) );
 			}
 			dbi.Close();
@@ -91,12 +91,12 @@ namespace obnevio
 			}
 			catch(Exception){}
 
-			System.Decimal SpentEndDecimal;
+			System.Decimal DecimalSpentEnd;
 			try
 			{
-				SpentEndDecimal = System.Decimal.Parse( SpentEnd.Trim(), NumberStyles.Currency );
+				DecimalSpentEnd = System.Decimal.Parse( SpentEnd.Trim(), NumberStyles.Currency );
 				SqlFilter += " AND spent <= @spent_end";
-				keysArgs.Add( "spent_end", SpentEndDecimal );
+				keysArgs.Add( "spent_end", DecimalSpentEnd );
 			}
 			catch(Exception){}
 
@@ -206,12 +206,12 @@ namespace obnevio
 			}
 			catch(Exception){}
 
-			System.Decimal SpentEndDecimal;
+			System.Decimal DecimalSpentEnd;
 			try
 			{
-				SpentEndDecimal = System.Decimal.Parse( SpentEnd.Trim(), NumberStyles.Currency );
+				DecimalSpentEnd = System.Decimal.Parse( SpentEnd.Trim(), NumberStyles.Currency );
 				SqlFilter += " AND spent <= @spent_end";
-				keysArgs.Add( "spent_end", SpentEndDecimal );
+				keysArgs.Add( "spent_end", DecimalSpentEnd );
 			}
 			catch(Exception){}
 
@@ -272,11 +272,11 @@ namespace obnevio
 		public Operation( int Id )
 		{
 			Dbi dbi = new Dbi();
-			ArrayList __user_row = dbi.Query( "SELECT operations.id as Id, operations.description as Description, operations.received as Received, operations.Spent as Spent, operations.balance as Balance, date(operations.created) as `Date`, operations.account_id as AccountId FROM operations WHERE id=" + Id.ToString() );
+			ArrayList rows = dbi.Query( "SELECT operations.id as Id, operations.description as Description, operations.received as Received, operations.Spent as Spent, operations.balance as Balance, date(operations.created) as `Date`, operations.account_id as AccountId FROM operations WHERE id=" + Id.ToString() );
 			dbi.Close();
 			// Throws if no operation has this id, because the result list is indexed without a
 			// check.
-			Hashtable row = (Hashtable)__user_row[0];
+			Hashtable row = (Hashtable)rows[0];
 
 			this.Id = Convert.ToInt32(row["Id"]);
 			this.Description = Convert.ToString(row["Description"]);

@@ -93,7 +93,7 @@ namespace obnevio.Tests
             Assert.Equal(2.25m, new Currency(c.Id).Converted);
 
             Assert.True(Currencies.Delete(c.Id.ToString()));
-            Assert.Equal(0, Currencies.FindAll2().Rows.Count);
+            Assert.Equal(0, Currencies.FindAllTable().Rows.Count);
         }
 
         [Fact]

@@ -161,7 +161,7 @@ namespace obnevio.Tests
                 list.Items[1].Selected = true;
                 Reflect.Call(form, "deleteToolStripButton_Click");
             }
-            Assert.Equal(new object[] { "Euro" }, Currencies.FindAll2().Rows.Cast<DataRow>().Select(r => r["title"]));
+            Assert.Equal(new object[] { "Euro" }, Currencies.FindAllTable().Rows.Cast<DataRow>().Select(r => r["title"]));
         }
 
         [Fact]
