@@ -47,7 +47,7 @@ namespace briderex
             this.Controls.Add(this.collapsiblePanelHeader1);
             this.Name = "CollapsiblePanel";
             this.Size = new System.Drawing.Size(313, 219);
-            this.Load += new System.EventHandler(this.UserControl1_Load);
+            this.Load += new System.EventHandler(this.CollapsiblePanel_Load);
             this.ControlAdded += new System.Windows.Forms.ControlEventHandler(this.CollapsiblePanel_ControlAdded);
             this.Resize += new System.EventHandler(this.CollapsiblePanel_Resize);
             this.ResumeLayout(false);

@@ -168,7 +168,7 @@ namespace briderex
 
         #region Event Handlers
 
-        private void UserControl1_Load(object sender, EventArgs e)
+        private void CollapsiblePanel_Load(object sender, EventArgs e)
         {
             // The field has no initialiser, so zero means nothing was set; the header height
             // becomes the folded height.

@@ -229,7 +229,7 @@ namespace briderex
             // uncut corner takes one point. With the default feather of 2 and both corners cut,
             // the result is 2 + 2 + 2 = 6.
             if (_CornerFeather < 4) { showFeatheredCorners = false; }
-            int halfCornerFeather = (int)_CornerFeather / 2;
+            int halfCornerFeather = _CornerFeather / 2;
             int arrayLength;
             if (showFeatheredCorners)
             {
@@ -256,10 +256,10 @@ namespace briderex
                 i++;
                 if (showFeatheredCorners)
                 {
-                    gradientPointArray[i] = new PointF((float)halfCornerFeather, aHeight - halfCornerFeather);
+                    gradientPointArray[i] = new PointF(halfCornerFeather, aHeight - halfCornerFeather);
                     i++;
                 }
-                gradientPointArray[i] = new PointF((float)_CornerFeather, aHeight);
+                gradientPointArray[i] = new PointF(_CornerFeather, aHeight);
                 i++;
             }
             else
@@ -272,14 +272,14 @@ namespace briderex
             {
                 // The bottom right cut runs from (aWidth - feather, aHeight) up to (aWidth,
                 // aHeight - feather).
-                gradientPointArray[i] = new PointF((float)(aWidth - _CornerFeather), (float)aHeight);
+                gradientPointArray[i] = new PointF(aWidth - _CornerFeather, aHeight);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    gradientPointArray[i] = new PointF((float)(aWidth - halfCornerFeather), (float)(aHeight - halfCornerFeather));
+                    gradientPointArray[i] = new PointF(aWidth - halfCornerFeather, aHeight - halfCornerFeather);
                     i++;
                 }
-                gradientPointArray[i] = new PointF((float)aWidth, (float)(aHeight - _CornerFeather));
+                gradientPointArray[i] = new PointF(aWidth, aHeight - _CornerFeather);
                 i++;
             }
             else
@@ -287,7 +287,7 @@ namespace briderex
                 gradientPointArray[i] = new Point(aWidth, aHeight);
                 i++;
             }
-            gradientPointArray[i] = new PointF((float)aWidth, _GradientShare * aHeight);
+            gradientPointArray[i] = new PointF(aWidth, _GradientShare * aHeight);
 
             return gradientPointArray;
         }
@@ -297,7 +297,7 @@ namespace briderex
             int i = 0;
             bool showFeatheredCorners = true;
             if (_CornerFeather < 4) { showFeatheredCorners = false; }
-            int halfCornerFeather = (int)_CornerFeather / 2;
+            int halfCornerFeather = _CornerFeather / 2;
             int arrayLength;
             if (showFeatheredCorners)
             {
@@ -317,19 +317,19 @@ namespace briderex
             // across the top corners to the left edge.
             gradientPointArray[i] = new PointF(0f, _GradientShare * aHeight);
             i++;
-            gradientPointArray[i] = new PointF((float)aWidth, _GradientShare * aHeight);
+            gradientPointArray[i] = new PointF(aWidth, _GradientShare * aHeight);
             i++;
 
             if (showCornerFeatherTopRight)
             {
-                gradientPointArray[i] = new PointF((float)aWidth, (float)_CornerFeather);
+                gradientPointArray[i] = new PointF(aWidth, _CornerFeather);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    gradientPointArray[i] = new PointF((float)(aWidth - halfCornerFeather), (float)halfCornerFeather);
+                    gradientPointArray[i] = new PointF(aWidth - halfCornerFeather, halfCornerFeather);
                     i++;
                 }
-                gradientPointArray[i] = new PointF((float)(aWidth - _CornerFeather), (float)0);
+                gradientPointArray[i] = new PointF(aWidth - _CornerFeather, 0);
                 i++;
             }
             else
@@ -340,13 +340,13 @@ namespace briderex
 
             if (showCornerFeatherTopLeft)
             {
-                gradientPointArray[i] = new PointF((float)_CornerFeather, 0);
+                gradientPointArray[i] = new PointF(_CornerFeather, 0);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    gradientPointArray[i] = new PointF((float)halfCornerFeather, (float)halfCornerFeather);
+                    gradientPointArray[i] = new PointF(halfCornerFeather, halfCornerFeather);
                 }
-                gradientPointArray[i] = new PointF(0f, (float)_CornerFeather);
+                gradientPointArray[i] = new PointF(0f, _CornerFeather);
                 i++;
             }
             else
@@ -369,7 +369,7 @@ namespace briderex
             // The inset is subtracted from the half cut and then added again to each midpoint
             // coordinate. With a feather of 4 and an inset of 1, half is 1 and the bottom-left
             // midpoint x becomes 2.
-            int halfCornerFeather = (int)_CornerFeather / 2 - aDistance;
+            int halfCornerFeather = _CornerFeather / 2 - aDistance;
             int arrayLength;
             if (showFeatheredCorners)
             {
@@ -395,70 +395,70 @@ namespace briderex
             // outline from the top-left corner back to the start.
             if (showCornerFeatherBottomLeft)
             {
-                borderPointArray[i] = new PointF((float)aDistance, (float)(aHeight - _CornerFeather));
+                borderPointArray[i] = new PointF(aDistance, aHeight - _CornerFeather);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    borderPointArray[i] = new PointF((float)(halfCornerFeather + aDistance), (float)(aHeight - halfCornerFeather - aDistance));
+                    borderPointArray[i] = new PointF(halfCornerFeather + aDistance, aHeight - halfCornerFeather - aDistance);
                     i++;
                 }
-                borderPointArray[i] = new PointF((float)_CornerFeather, (float)(aHeight - aDistance));
+                borderPointArray[i] = new PointF(_CornerFeather, aHeight - aDistance);
                 i++;
             }
             else
             {
-                borderPointArray[i] = new PointF((float)aDistance, (float)(aHeight - aDistance));
+                borderPointArray[i] = new PointF(aDistance, aHeight - aDistance);
                 i++;
             }
             if (ShowCornerFeatherBottomRight)
             {
-                borderPointArray[i] = new PointF((float)(aWidth - _CornerFeather), (float)(aHeight - aDistance));
+                borderPointArray[i] = new PointF(aWidth - _CornerFeather, aHeight - aDistance);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    borderPointArray[i] = new PointF((float)(aWidth - halfCornerFeather - aDistance), (float)(aHeight - halfCornerFeather - aDistance));
+                    borderPointArray[i] = new PointF(aWidth - halfCornerFeather - aDistance, aHeight - halfCornerFeather - aDistance);
                     i++;
                 }
-                borderPointArray[i] = new PointF((float)(aWidth - aDistance), (float)(aHeight - _CornerFeather));
+                borderPointArray[i] = new PointF(aWidth - aDistance, aHeight - _CornerFeather);
                 i++;
             }
             else
             {
-                borderPointArray[i] = new PointF((float)(aWidth - aDistance), (float)(aHeight - aDistance));
+                borderPointArray[i] = new PointF(aWidth - aDistance, aHeight - aDistance);
                 i++;
             }
             if (showCornerFeatherTopRight)
             {
-                borderPointArray[i] = new PointF((float)(aWidth - aDistance), (float)_CornerFeather);
+                borderPointArray[i] = new PointF(aWidth - aDistance, _CornerFeather);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    borderPointArray[i] = new PointF((float)(aWidth - halfCornerFeather - aDistance), (float)(halfCornerFeather + aDistance));
+                    borderPointArray[i] = new PointF(aWidth - halfCornerFeather - aDistance, halfCornerFeather + aDistance);
                     i++;
                 }
 
-                borderPointArray[i] = new PointF((float)(aWidth - _CornerFeather), (float)aDistance);
+                borderPointArray[i] = new PointF(aWidth - _CornerFeather, aDistance);
                 i++;
             }
             else
             {
-                borderPointArray[i] = new PointF((float)(aWidth - aDistance), (float)aDistance);
+                borderPointArray[i] = new PointF(aWidth - aDistance, aDistance);
                 i++;
             }
             if (showCornerFeatherTopLeft)
             {
-                borderPointArray[i] = new PointF((float)_CornerFeather, (float)aDistance);
+                borderPointArray[i] = new PointF(_CornerFeather, aDistance);
                 i++;
                 if (showFeatheredCorners)
                 {
-                    borderPointArray[i] = new PointF((float)(halfCornerFeather + aDistance), (float)(halfCornerFeather + aDistance));
+                    borderPointArray[i] = new PointF(halfCornerFeather + aDistance, halfCornerFeather + aDistance);
                 }
-                borderPointArray[i] = new PointF((float)aDistance, (float)_CornerFeather);
+                borderPointArray[i] = new PointF(aDistance, _CornerFeather);
                 i++;
             }
             else
             {
-                borderPointArray[i] = new PointF((float)aDistance, (float)aDistance);
+                borderPointArray[i] = new PointF(aDistance, aDistance);
                 i++;
             }
             return borderPointArray;

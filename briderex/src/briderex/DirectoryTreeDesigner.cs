@@ -62,19 +62,19 @@ namespace briderex
             int i = 1;
             bool bFound;
             IReferenceService referenceService = GetService(typeof(IReferenceService)) as IReferenceService;
-            string temp;
+            string name;
             do
             {
                 //specifying the possible combinations for the name
-                temp = typeofCtrl + i;
+                name = typeofCtrl + i;
                 //Get the object by name
-                bFound = referenceService.GetReference(temp) != null;
+                bFound = referenceService.GetReference(name) != null;
                 //Go for the next iteration
                 i++;
             } while (bFound);
             //Method was succesful, name was generated
 
-            return temp;
+            return name;
         }
 
         /// <summary>
@@ -162,16 +162,16 @@ namespace briderex
         {
             // Each page is created through the designer host so it is sited and serialised with
             // the form.
-            string iCount = GenerateNewPaneName("panel"); 
-            kPan = mDesignerHost.CreateComponent(typeof(kPanel), iCount) as kPanel;
+            string name = GenerateNewPaneName("panel"); 
+            kPan = mDesignerHost.CreateComponent(typeof(kPanel), name) as kPanel;
 
-            iCount = GenerateNewPaneName("tab"); 
-            kTab = mDesignerHost.CreateComponent(typeof(kTabButton), iCount) as kTabButton;
+            name = GenerateNewPaneName("tab"); 
+            kTab = mDesignerHost.CreateComponent(typeof(kTabButton), name) as kTabButton;
 
             tabEx.label1.MaximumSize = new System.Drawing.Size(30, 23);
 
             kTab.Location = generateLocation();
-            kTab.TextCtrl = iCount;
+            kTab.TextCtrl = name;
             // Read before the tab is added, so the first tab gets ID 0 and starts selected.
             kTab.ID = generateIDtab();
             if (kTab.ID == 0)

@@ -80,7 +80,7 @@ namespace briderex
 
       // Indexed by button and panel ID, so every ID must lie in 0..Controls.Count-1 or the array
       // access throws.
-      panel_lineStart[] LINE = new panel_lineStart[Controls.Count];
+      panel_lineStart[] lineStarts = new panel_lineStart[Controls.Count];
       for (int i = 0; i < Controls.Count; i++)
       {
         kTabButton button = Controls[i] as kTabButton;
@@ -89,12 +89,12 @@ namespace briderex
         {
           button.IsSelected = false;
           button.BackgroundStyle = kTabButton.BackgroundStyles.Style2;
-          LINE[button.ID].GBegin = button.Location.X;
-          LINE[button.ID].GEnd = button.Location.X + button.Width - 1;
+          lineStarts[button.ID].GBegin = button.Location.X;
+          lineStarts[button.ID].GEnd = button.Location.X + button.Width - 1;
           
-          LINE[button.ID].width = button.Width;
-          LINE[button.ID].locationX = button.Location.X;
-          LINE[button.ID].locationY = button.Location.Y;
+          lineStarts[button.ID].width = button.Width;
+          lineStarts[button.ID].locationX = button.Location.X;
+          lineStarts[button.ID].locationY = button.Location.Y;
 
           if (button.ID == 0)
           {
@@ -117,16 +117,16 @@ namespace briderex
           {
             // Reads the left neighbour's slot as updated in this pass. Example: ID 0 at x=0,
             // width 80, puts ID 1 at x=80.
-            button.Location = new Point(LINE[(button.ID - 1 )].locationX +
-              LINE[(button.ID - 1)].width,
-                LINE[(button.ID - 1)].locationY);
-            LINE[button.ID].locationX = button.Location.X;
-            LINE[button.ID].locationY = button.Location.Y;
+            button.Location = new Point(lineStarts[(button.ID - 1 )].locationX +
+              lineStarts[(button.ID - 1)].width,
+                lineStarts[(button.ID - 1)].locationY);
+            lineStarts[button.ID].locationX = button.Location.X;
+            lineStarts[button.ID].locationY = button.Location.Y;
           }
           // Edges are recomputed after the move, so each panel gets the final span. With x=80 and
           // width 80 the span is 80..159, which is inclusive, hence the -1.
-          LINE[button.ID].GBegin = button.Location.X;
-          LINE[button.ID].GEnd = button.Location.X + button.Width - 1;
+          lineStarts[button.ID].GBegin = button.Location.X;
+          lineStarts[button.ID].GEnd = button.Location.X + button.Width - 1;
         }
       }
 
@@ -144,8 +144,8 @@ namespace briderex
             // selected in the first pass.
             panel.BringToFront();
           }
-          panel.ButtonLeft = LINE[panel.ID].GBegin;
-          panel.ButtonRight = LINE[panel.ID].GEnd;
+          panel.ButtonLeft = lineStarts[panel.ID].GBegin;
+          panel.ButtonRight = lineStarts[panel.ID].GEnd;
           panel.Location = new Point(0, label1.Location.Y);
         }
       }
@@ -309,10 +309,9 @@ namespace briderex
 
     protected override void WndProc(ref Message m)
     {
-      const Single WM_KEYDOWN = 0x100;
-      // Key code 46 is Delete. A Delete key-down is swallowed so the designer does not remove the
-      // button.
-      if (m.Msg == Convert.ToInt32(WM_KEYDOWN) & (Int32)m.WParam == 46)
+      const int WM_KEYDOWN = 0x100;
+      // A Delete key-down is swallowed so the designer does not remove the button.
+      if (m.Msg == WM_KEYDOWN && (int)m.WParam == (int)Keys.Delete)
       {
         return;
       }

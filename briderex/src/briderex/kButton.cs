@@ -88,8 +88,8 @@ namespace briderex
             {
                 ctrl.MouseLeave += new EventHandler(InnerControl_MouseLeave);
                 ctrl.MouseMove += new MouseEventHandler(InnerControl_MouseMove);
-                ctrl.MouseUp += new MouseEventHandler(kButton2_MouseUp);
-                ctrl.MouseDown += new MouseEventHandler(kButton2_MouseDown);
+                ctrl.MouseUp += new MouseEventHandler(kButton_MouseUp);
+                ctrl.MouseDown += new MouseEventHandler(kButton_MouseDown);
                 // Title already gets MouseDown and MouseUp in InitializeComponent, so a press on
                 // the caption runs those handlers twice; this is harmless only because they merely
                 // set a flag and repaint.
@@ -137,10 +137,10 @@ namespace briderex
             this.Title.TabIndex = 0;
             this.Title.Text = "kButton";
             this.Title.TextAlign = ContentAlignment.MiddleCenter;
-            this.Title.MouseLeave += new EventHandler(this.kButton2_MouseLeave);
-            this.Title.MouseDown += new MouseEventHandler(this.kButton2_MouseDown);
-            this.Title.MouseEnter += new EventHandler(this.kButton2_MouseEnter);
-            this.Title.MouseUp += new MouseEventHandler(this.kButton2_MouseUp);
+            this.Title.MouseLeave += new EventHandler(this.kButton_MouseLeave);
+            this.Title.MouseDown += new MouseEventHandler(this.kButton_MouseDown);
+            this.Title.MouseEnter += new EventHandler(this.kButton_MouseEnter);
+            this.Title.MouseUp += new MouseEventHandler(this.kButton_MouseUp);
             this.Icon.Dock = DockStyle.Fill;
             this.Icon.Image = (Image) resources.GetObject("Icon.Image");
             this.Icon.Location = new Point(0, 0);
@@ -177,12 +177,12 @@ namespace briderex
             this.Controls.Add(this.FlowPanel);
             this.Name = "kButton";
             this.Size = new Size(0x53, 0x17);
-            this.Load += new EventHandler(this.kButton2_Load);
-            this.MouseDown += new MouseEventHandler(this.kButton2_MouseDown);
-            this.MouseMove += new MouseEventHandler(this.kButton2_MouseMove);
-            this.MouseEnter += new EventHandler(this.kButton2_MouseEnter);
-            this.MouseLeave += new EventHandler(this.kButton2_MouseLeave);
-            this.MouseUp += new MouseEventHandler(this.kButton2_MouseUp);
+            this.Load += new EventHandler(this.kButton_Load);
+            this.MouseDown += new MouseEventHandler(this.kButton_MouseDown);
+            this.MouseMove += new MouseEventHandler(this.kButton_MouseMove);
+            this.MouseEnter += new EventHandler(this.kButton_MouseEnter);
+            this.MouseLeave += new EventHandler(this.kButton_MouseLeave);
+            this.MouseUp += new MouseEventHandler(this.kButton_MouseUp);
             ((ISupportInitialize) this.Icon).EndInit();
             this.FlowPanel.ResumeLayout(false);
             this.FlowPanel.PerformLayout();
@@ -195,7 +195,7 @@ namespace briderex
         /// Layout and arrow visibility are applied on Load, so that values assigned by the designer
         /// before the handle exists take effect once.
         /// </summary>
-        private void kButton2_Load(object sender, EventArgs e)
+        private void kButton_Load(object sender, EventArgs e)
         {
             this.ChangeTextImageRelation();
             this.Arrow.Visible = this.showArrow;
@@ -700,7 +700,7 @@ namespace briderex
         /// highlight, so after the mouse leaves the button paints nothing until LightColor is set
         /// again.
         /// </summary>
-        private void kButton2_MouseEnter(object sender, EventArgs e)
+        private void kButton_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
 
@@ -714,7 +714,7 @@ namespace briderex
         /// hover is dropped only when the screen cursor is actually outside the button, with a
         /// one-pixel margin.
         /// </summary>
-        private void kButton2_MouseLeave(object sender, EventArgs e)
+        private void kButton_MouseLeave(object sender, EventArgs e)
         {
             // Location is relative to the parent, so it is converted through the parent to compare
             // against Cursor.Position in screen coordinates.
@@ -732,28 +732,25 @@ namespace briderex
             }
         }
 
-        private void kButton2_MouseDown(object sender, MouseEventArgs e)
+        private void kButton_MouseDown(object sender, MouseEventArgs e)
         {
             this.mouseDown = true;
             this.Refresh();
         }
 
-        private void kButton2_MouseUp(object sender, MouseEventArgs e)
+        private void kButton_MouseUp(object sender, MouseEventArgs e)
         {
             this.mouseDown = false;
             this.Refresh();
         }
 
         /// <summary>
-        /// Same test as kButton2_MouseLeave but with a two-pixel margin, for leaves raised by the
+        /// Same test as kButton_MouseLeave but with a two-pixel margin, for leaves raised by the
         /// child controls.
         /// </summary>
         private void InnerControl_MouseLeave(object sender, EventArgs e)
         {
             Point point = this.Parent.PointToScreen(this.Location);
-
-            Rectangle rect = this.Bounds;
-            Rectangle rect2 = new Rectangle(rect.X + 2, this.Bounds.Y + 2, this.Width - 4, this.Height - 4);
 
             if (point.X + 2 > Cursor.Position.X ||
                 point.X + this.Width - 4 < Cursor.Position.X ||
@@ -784,7 +781,7 @@ namespace briderex
         /// Hover is also entered from mouse moves forwarded from the children, which catches
         /// re-entry when no MouseEnter fires on this control.
         /// </summary>
-        private void kButton2_MouseMove(object sender, MouseEventArgs e)
+        private void kButton_MouseMove(object sender, MouseEventArgs e)
         {
             if (!this.mouseOver)
             {
@@ -796,14 +793,14 @@ namespace briderex
             }
         }
 
-        private void InnerControl_5Click(object sender, MouseEventArgs e)
+        private void InnerControl_MouseClick(object sender, MouseEventArgs e)
         {
             this.Click(sender, e);
         }
 
         #region
         /// <summary>
-        /// Setting the relation immediately reflows the content; kButton2_Load applies it again
+        /// Setting the relation immediately reflows the content; kButton_Load applies it again
         /// once the control has loaded.
         /// </summary>
         [DefaultValue(TextImageRelationOptions.ImageAboveText), Category("briderex")]
@@ -1202,7 +1199,7 @@ namespace briderex
         /// Fraction of the height taken by the upper gradient; the split line sits at this fraction
         /// of the height, so values outside 0 to 1 put it outside the control.
         /// </summary>
-        [DefaultValue((float)0.4f), Category("briderex")]
+        [DefaultValue(0.4f), Category("briderex")]
         public float GradientShare
         {
             get
@@ -1349,8 +1346,8 @@ namespace briderex
                     for (int x = 0; x < bitmap.Width; x++)
                     {
                         Color pixel = source.GetPixel(x, y);
-                        int num3 = (int)((pixel.R * 0.3) + (pixel.G * 0.59) + (pixel.B * 0.11));
-                        bitmap.SetPixel(x, y, Color.FromArgb(pixel.A, num3, num3, num3));
+                        int gray = (int)((pixel.R * 0.3) + (pixel.G * 0.59) + (pixel.B * 0.11));
+                        bitmap.SetPixel(x, y, Color.FromArgb(pixel.A, gray, gray, gray));
                     }
                 }
                 return bitmap;

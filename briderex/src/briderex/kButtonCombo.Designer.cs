@@ -67,7 +67,7 @@ namespace briderex
             this.Controls.Add(this.kButtonRight);
             this.Name = "kButtonCombo";
             this.Size = new System.Drawing.Size(136, 51);
-            this.Resize += new System.EventHandler(this.kButton2_Resize);
+            this.Resize += new System.EventHandler(this.kButtonCombo_Resize);
             this.ResumeLayout(false);
         }
 

@@ -127,7 +127,7 @@ namespace briderex
         /// Wired to this control's Resize event. The halves are set by explicit Location and Size
         /// rather than docking, so they must be laid out again on every size change.
         /// </summary>
-        private void kButton2_Resize(object sender, EventArgs e)
+        private void kButtonCombo_Resize(object sender, EventArgs e)
         {
             Repaint(false);
         }

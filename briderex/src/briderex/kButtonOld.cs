@@ -298,15 +298,15 @@ namespace briderex
 			get { return _buttonStyle; }
 		}
 
-		TextAlignement _buttontSyleAlignement = TextAlignement.Center;
+		TextAlignement _buttonAlignement = TextAlignement.Center;
 
 		[DefaultValue(TextAlignement.Center), Category("briderex")]
 		public TextAlignement ButtonAlignement {
 			set {
-				_buttontSyleAlignement = value;
+				_buttonAlignement = value;
 				this.Refresh();
 			}
-			get { return _buttontSyleAlignement; }
+			get { return _buttonAlignement; }
 		}
 
 		Bitmap bmpGrayImage;
@@ -513,12 +513,12 @@ namespace briderex
 			// centred vertically. For example, with Height 60, an image 16 high and text 13 high:
 			// imageY = (60-16-13)/2 = 15 and textY = 5+16+15 = 36.
 			if (_buttonStyle == ImageDisplayStyle.ImageAboveText && bmpImage != null) {
-				if (_buttontSyleAlignement == TextAlignement.Center) {
+				if (_buttonAlignement == TextAlignement.Center) {
 					imageX = (this.Width - bmpImage.Width) / 2;
 					imageY = (int)((this.Height - bmpImage.Height - textSize.Height) / 2);
 					textX = (int)((this.Width - textSize.Width) / 2);
 					textY = (int)(5 + bmpImage.Height + imageY);
-				} else if (_buttontSyleAlignement == TextAlignement.Left) {
+				} else if (_buttonAlignement == TextAlignement.Left) {
 					// For Left alignment, the wider of text and image starts 5 pixels from the
 					// left edge. The narrower one is centred over it, so both share a centre line.
 					if (textSize.Width > bmpImage.Width) {
@@ -586,10 +586,10 @@ namespace briderex
 				// ImageBeforeText places the image first, then the text 5 pixels to its right.
 				// Centre alignment centres the combined width without that gap. Right alignment
 				// leaves 5 pixels before the text and 5 after it, which gives the -10.
-				if (_buttontSyleAlignement == TextAlignement.Center) {
+				if (_buttonAlignement == TextAlignement.Center) {
 					imageX = (int)(this.Width - bmpImage.Width - textSize.Width) / 2;
 					imageY = (this.Height - bmpImage.Height) / 2;
-				} else if (_buttontSyleAlignement == TextAlignement.Left) {
+				} else if (_buttonAlignement == TextAlignement.Left) {
 					imageX = 5;
 					imageY = (this.Height - bmpImage.Height) / 2;
 				} else {
@@ -646,10 +646,10 @@ namespace briderex
 			} else {
 				// In text-only mode, or with no image set, the image is ignored. The text is placed
 				// with the same 5 pixel margin for Left and Right alignment.
-				if (_buttontSyleAlignement == TextAlignement.Center) {
+				if (_buttonAlignement == TextAlignement.Center) {
 					textX = (int)(this.Width - textSize.Width) / 2;
 					textY = (int)(this.Height - textSize.Height) / 2;
-				} else if (_buttontSyleAlignement == TextAlignement.Left) {
+				} else if (_buttonAlignement == TextAlignement.Left) {
 					textX = 5;
 					textY = (int)(this.Height - textSize.Height) / 2;
 				} else {
@@ -901,7 +901,7 @@ namespace briderex
 			// With aDistance 1 and CornerFeather 4, the midpoint offset becomes 1.
 			int shortHalfFeather = _CornerFeather / 2 - aDistance;
 
-			PointF[] somePoints;
+			PointF[] borderPoints;
 
 			int noOfPoints = 0;
 			if (isHalfFeatherCorner) {
@@ -918,65 +918,65 @@ namespace briderex
 				if (!showCornerFeatherBottomLeft) noOfPoints--;
 				if (!ShowCornerFeatherBottomRight) noOfPoints--;
 			}
-			somePoints = new PointF[noOfPoints];
+			borderPoints = new PointF[noOfPoints];
 
 			if (showCornerFeatherBottomLeft) {
-				somePoints[PointPosition] = new PointF(aDistance, aHeight - _CornerFeather);
+				borderPoints[PointPosition] = new PointF(aDistance, aHeight - _CornerFeather);
 				PointPosition++;
 				if (isHalfFeatherCorner) {
-					somePoints[PointPosition] = new PointF(shortHalfFeather + aDistance, (aHeight - shortHalfFeather - aDistance));
+					borderPoints[PointPosition] = new PointF(shortHalfFeather + aDistance, (aHeight - shortHalfFeather - aDistance));
 					PointPosition++;
 				}
-				somePoints[PointPosition] = new PointF(_CornerFeather, aHeight - aDistance);
+				borderPoints[PointPosition] = new PointF(_CornerFeather, aHeight - aDistance);
 				PointPosition++;
 			}
 			else {
-				somePoints[PointPosition] = new PointF(aDistance, aHeight - aDistance);
+				borderPoints[PointPosition] = new PointF(aDistance, aHeight - aDistance);
 				PointPosition++;
 			}
 			if (ShowCornerFeatherBottomRight) {
-				somePoints[PointPosition] = new PointF(aWidth - _CornerFeather, aHeight - aDistance);
+				borderPoints[PointPosition] = new PointF(aWidth - _CornerFeather, aHeight - aDistance);
 				PointPosition++;
 				if (isHalfFeatherCorner) {
-					somePoints[PointPosition] = new PointF(aWidth - shortHalfFeather - aDistance, aHeight - shortHalfFeather - aDistance);
+					borderPoints[PointPosition] = new PointF(aWidth - shortHalfFeather - aDistance, aHeight - shortHalfFeather - aDistance);
 					PointPosition++;
 				}
-				somePoints[PointPosition] = new PointF(aWidth - aDistance, aHeight - _CornerFeather);
+				borderPoints[PointPosition] = new PointF(aWidth - aDistance, aHeight - _CornerFeather);
 				PointPosition++;
 			}
 			else {
-				somePoints[PointPosition] = new PointF(aWidth - aDistance, aHeight - aDistance);
+				borderPoints[PointPosition] = new PointF(aWidth - aDistance, aHeight - aDistance);
 				PointPosition++;
 			}
 			if (showCornerFeatherTopRight) {
-				somePoints[PointPosition] = new PointF(aWidth - aDistance, _CornerFeather);
+				borderPoints[PointPosition] = new PointF(aWidth - aDistance, _CornerFeather);
 				PointPosition++;
 				if (isHalfFeatherCorner) {
-					somePoints[PointPosition] = new PointF(aWidth - shortHalfFeather - aDistance, shortHalfFeather + aDistance);
+					borderPoints[PointPosition] = new PointF(aWidth - shortHalfFeather - aDistance, shortHalfFeather + aDistance);
 					PointPosition++;
 				}
-				somePoints[PointPosition] = new PointF(aWidth - _CornerFeather, aDistance);
+				borderPoints[PointPosition] = new PointF(aWidth - _CornerFeather, aDistance);
 				PointPosition++;
 			}
 			else {
-				somePoints[PointPosition] = new PointF(aWidth - aDistance, aDistance);
+				borderPoints[PointPosition] = new PointF(aWidth - aDistance, aDistance);
 				PointPosition++;
 			}
 			if (showCornerFeatherTopLeft) {
-				somePoints[PointPosition] = new PointF(_CornerFeather, aDistance);
+				borderPoints[PointPosition] = new PointF(_CornerFeather, aDistance);
 				PointPosition++;
 				if (isHalfFeatherCorner) {
-					somePoints[PointPosition] = new PointF(shortHalfFeather + aDistance, shortHalfFeather + aDistance);
+					borderPoints[PointPosition] = new PointF(shortHalfFeather + aDistance, shortHalfFeather + aDistance);
 					PointPosition++;
 				}
-				somePoints[PointPosition] = new PointF(aDistance, _CornerFeather);
+				borderPoints[PointPosition] = new PointF(aDistance, _CornerFeather);
 				PointPosition++;
 			}
 			else {
-				somePoints[PointPosition] = new PointF(aDistance, aDistance);
+				borderPoints[PointPosition] = new PointF(aDistance, aDistance);
 			}
 
-			return somePoints;
+			return borderPoints;
 
 		}
 
@@ -1017,7 +1017,7 @@ namespace briderex
 		private bool mouseOver, mouseDown;
 
 		/// <summary>
-		/// クリーンアップがしている
+		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{

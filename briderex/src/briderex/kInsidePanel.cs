@@ -180,44 +180,44 @@ namespace briderex
             }
 
             // Integer division: a feather of 5 gives 5 / 2 = 2, minus aDistance.
-            int corFe2 = _CornerFeather / 2 - aDistance;
-            PointF[] temp;
+            int halfFeather = _CornerFeather / 2 - aDistance;
+            PointF[] points;
 
             if (doublePoints)
             {
-                temp = new PointF[12];
+                points = new PointF[12];
             }
             else
             {
-                temp = new PointF[8];
+                points = new PointF[8];
             }
 
-            temp[count] = new PointF(aDistance, _CornerFeather); count++;
-            temp[count] = new PointF(aDistance, aHeight - _CornerFeather); count++;
+            points[count] = new PointF(aDistance, _CornerFeather); count++;
+            points[count] = new PointF(aDistance, aHeight - _CornerFeather); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(corFe2 + aDistance, aHeight - corFe2 - aDistance); count++;
+                points[count] = new PointF(halfFeather + aDistance, aHeight - halfFeather - aDistance); count++;
             }
-            temp[count] = new PointF(_CornerFeather, aHeight - aDistance); count++;
-            temp[count] = new PointF(aWidth - _CornerFeather, aHeight - aDistance); count++;
+            points[count] = new PointF(_CornerFeather, aHeight - aDistance); count++;
+            points[count] = new PointF(aWidth - _CornerFeather, aHeight - aDistance); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(aWidth - corFe2 - aDistance, aHeight - corFe2 - aDistance); count++;
+                points[count] = new PointF(aWidth - halfFeather - aDistance, aHeight - halfFeather - aDistance); count++;
             }
-            temp[count] = new PointF(aWidth - aDistance, aHeight - _CornerFeather); count++;
-            temp[count] = new PointF(aWidth - aDistance, _CornerFeather); count++;
+            points[count] = new PointF(aWidth - aDistance, aHeight - _CornerFeather); count++;
+            points[count] = new PointF(aWidth - aDistance, _CornerFeather); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(aWidth - corFe2 - aDistance, corFe2 + aDistance); count++;
+                points[count] = new PointF(aWidth - halfFeather - aDistance, halfFeather + aDistance); count++;
             }
-            temp[count] = new PointF(aWidth - _CornerFeather, aDistance); count++;
-            temp[count] = new PointF(_CornerFeather, aDistance); count++;
+            points[count] = new PointF(aWidth - _CornerFeather, aDistance); count++;
+            points[count] = new PointF(_CornerFeather, aDistance); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(corFe2 + aDistance, corFe2 + aDistance); count++;
+                points[count] = new PointF(halfFeather + aDistance, halfFeather + aDistance); count++;
             }
 
-            return temp;
+            return points;
         }
 
         /// <summary>
@@ -234,31 +234,31 @@ namespace briderex
                 doublePoints = false;
             }
 
-            int corFe2 = _CornerFeather / 2;
-            PointF[] temp;
+            int halfFeather = _CornerFeather / 2;
+            PointF[] points;
 
             if (doublePoints)
             {
-                temp = new PointF[5];
+                points = new PointF[5];
             }
             else
             {
-                temp = new PointF[4];
+                points = new PointF[4];
             }
 
 
             // Starts at the top of the caption strip, so the inner highlight never crosses the
             // caption.
-            temp[count] = new PointF(1, aHeight - _TextSize - 1); count++;
-            temp[count] = new PointF(1, _CornerFeather); count++;
+            points[count] = new PointF(1, aHeight - _TextSize - 1); count++;
+            points[count] = new PointF(1, _CornerFeather); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(corFe2 + 1, corFe2 + 1); count++;
+                points[count] = new PointF(halfFeather + 1, halfFeather + 1); count++;
             }
-            temp[count] = new PointF(_CornerFeather, 1); count++;
-            temp[count] = new PointF(aWidth - _CornerFeather, 1); count++;
+            points[count] = new PointF(_CornerFeather, 1); count++;
+            points[count] = new PointF(aWidth - _CornerFeather, 1); count++;
 
-            return temp;
+            return points;
 
         }
 
@@ -278,34 +278,34 @@ namespace briderex
 
             // The - 1 pulls the corner midpoint in one pixel so the fill sits under the border
             // line.
-            int corFe2 = _CornerFeather / 2 - 1;
-            PointF[] temp;
+            int halfFeather = _CornerFeather / 2 - 1;
+            PointF[] points;
 
             if (doublePoints)
             {
-                temp = new PointF[8];
+                points = new PointF[8];
             }
             else
             {
-                temp = new PointF[6];
+                points = new PointF[6];
             }
 
-            temp[count] = new PointF(0, aHeight - _TextSize); count++;
-            temp[count] = new PointF(0, aHeight - _CornerFeather); count++;
+            points[count] = new PointF(0, aHeight - _TextSize); count++;
+            points[count] = new PointF(0, aHeight - _CornerFeather); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(corFe2, aHeight - corFe2); count++;
+                points[count] = new PointF(halfFeather, aHeight - halfFeather); count++;
             }
-            temp[count] = new PointF(_CornerFeather, aHeight); count++;
-            temp[count] = new PointF(aWidth - _CornerFeather, aHeight); count++;
+            points[count] = new PointF(_CornerFeather, aHeight); count++;
+            points[count] = new PointF(aWidth - _CornerFeather, aHeight); count++;
             if (doublePoints)
             {
-                temp[count] = new PointF(aWidth - corFe2, aHeight - corFe2); count++;
+                points[count] = new PointF(aWidth - halfFeather, aHeight - halfFeather); count++;
             }
-            temp[count] = new PointF(aWidth, aHeight - _CornerFeather); count++;
-            temp[count] = new PointF(aWidth, aHeight - _TextSize); count++;
+            points[count] = new PointF(aWidth, aHeight - _CornerFeather); count++;
+            points[count] = new PointF(aWidth, aHeight - _TextSize); count++;
 
-            return temp;
+            return points;
         }
 
         private void kInsidePanel_MouseEnter(object sender, EventArgs e)

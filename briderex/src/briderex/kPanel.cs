@@ -1,15 +1,15 @@
 namespace briderex
 {
 
-	using global::System;
-	using global::System.Collections;
-	using global::System.ComponentModel;
-	using global::System.Diagnostics;
-	using global::System.Drawing;
-	using global::System.Drawing.Drawing2D;
-	using global::System.Windows.Forms;
+	using System;
+	using System.Collections;
+	using System.ComponentModel;
+	using System.Diagnostics;
+	using System.Drawing;
+	using System.Drawing.Drawing2D;
+	using System.Windows.Forms;
 
-	public class kPanel : global::System.Windows.Forms.Panel
+	public class kPanel : Panel
 	{
 
 		// Fields
@@ -20,16 +20,16 @@ namespace briderex
 		private Color _GradientLowerColorStart = Color.FromArgb(0xd0, 0xde, 0xf0);
 		private Color _GradientLowerColorEnd = Color.FromArgb(0xdd, 0xef, 250);
 		private LinearGradientMode _GradientLowerAppearence = LinearGradientMode.Vertical;
-		private float _GradientShare = ((float)0.2f);
+		private float _GradientShare = 0.2f;
 		private int _CornerFeather = 5;
 		private Color _BorderColor = Color.FromArgb(0x8d, 0xb2, 0xe3);
 		private bool _ShowButton = false;
-		private float _ButtonLeft = ((float)10f);
-		private float _ButtonRight = ((float)20f);
+		private float _ButtonLeft = 10f;
+		private float _ButtonRight = 20f;
 		private Timer timer1;
 		private int id;
 		private bool isLightning = false;
-		private int lightWith = 10;
+		private int lightAlpha = 10;
 		private GraphicsState graphicsState;
 		private bool mouseHover = false;
 
@@ -83,7 +83,7 @@ namespace briderex
 			{
 				this.mouseHover = true;
 				this.timer1.Start();
-				this.lightWith = 10;
+				this.lightAlpha = 10;
 			}
 		}
 
@@ -109,10 +109,10 @@ namespace briderex
 		{
 			// The upper band spans the top GradientShare of the height; with the default 0.2 and a
 			// height of 100 it covers y 0 to 20.
-			LinearGradientBrush brush = new LinearGradientBrush(new RectangleF(0f, 0f, (float)this.Width, this._GradientShare * this.Height), this._GradientUpperColorStart, this._GradientUpperColorEnd, this._GradientUpperAppearence);
+			LinearGradientBrush brush = new LinearGradientBrush(new RectangleF(0f, 0f, this.Width, this._GradientShare * this.Height), this._GradientUpperColorStart, this._GradientUpperColorEnd, this._GradientUpperAppearence);
 			// The lower brush starts one pixel above the split and is one pixel taller, so the two
 			// fills overlap by a line and no seam shows between them.
-			LinearGradientBrush brush2 = new LinearGradientBrush(new RectangleF(0f, (this._GradientShare * this.Height) - 1f, (float)this.Width, ((1f - this._GradientShare) * this.Height) + 1f), this._GradientLowerColorStart, this._GradientLowerColorEnd, this._GradientLowerAppearence);
+			LinearGradientBrush brush2 = new LinearGradientBrush(new RectangleF(0f, (this._GradientShare * this.Height) - 1f, this.Width, ((1f - this._GradientShare) * this.Height) + 1f), this._GradientLowerColorStart, this._GradientLowerColorEnd, this._GradientLowerAppearence);
 			e.Graphics.FillPolygon(brush, this.pointsGradientUpper(this.Width - 1, this.Height - 1));
 			e.Graphics.FillPolygon(brush2, this.pointsGradientLower(this.Width - 1, this.Height - 1));
 			brush.Dispose();
@@ -174,41 +174,41 @@ namespace briderex
 				points[index] = new PointF(buttonLeft, 0f);
 				index++;
 			}
-			points[index] = new PointF((float)this._CornerFeather, 0f);
+			points[index] = new PointF(this._CornerFeather, 0f);
 			index++;
 			if (withAntialiasing)
 			{
-				points[index] = new PointF((float)featherHalf, (float)featherHalf);
+				points[index] = new PointF(featherHalf, featherHalf);
 				index++;
 			}
-			points[index] = new PointF(0f, (float)this._CornerFeather);
+			points[index] = new PointF(0f, this._CornerFeather);
 			index++;
-			points[index] = new PointF(0f, (float)(aHeight - this._CornerFeather));
+			points[index] = new PointF(0f, aHeight - this._CornerFeather);
 			index++;
 			if (withAntialiasing)
 			{
-				points[index] = new PointF((float)featherHalf, (float)(aHeight - featherHalf));
+				points[index] = new PointF(featherHalf, aHeight - featherHalf);
 				index++;
 			}
-			points[index] = new PointF((float)this._CornerFeather, (float)aHeight);
+			points[index] = new PointF(this._CornerFeather, aHeight);
 			index++;
-			points[index] = new PointF((float)(aWidth - this._CornerFeather), (float)aHeight);
+			points[index] = new PointF(aWidth - this._CornerFeather, aHeight);
 			index++;
 			if (withAntialiasing)
 			{
-				points[index] = new PointF((float)(aWidth - featherHalf), (float)(aHeight - featherHalf));
+				points[index] = new PointF(aWidth - featherHalf, aHeight - featherHalf);
 				index++;
 			}
-			points[index] = new PointF((float)aWidth, (float)(aHeight - this._CornerFeather));
+			points[index] = new PointF(aWidth, aHeight - this._CornerFeather);
 			index++;
-			points[index] = new PointF((float)aWidth, (float)this._CornerFeather);
+			points[index] = new PointF(aWidth, this._CornerFeather);
 			index++;
 			if (withAntialiasing)
 			{
-				points[index] = new PointF((float)(aWidth - featherHalf), (float)featherHalf);
+				points[index] = new PointF(aWidth - featherHalf, featherHalf);
 				index++;
 			}
-			points[index] = new PointF((float)(aWidth - this._CornerFeather), 0f);
+			points[index] = new PointF(aWidth - this._CornerFeather, 0f);
 			index++;
 			if (showButton)
 			{
@@ -242,25 +242,25 @@ namespace briderex
 			}
 			points[index] = new PointF(0f, this._GradientShare * aHeight);
 			index++;
-			points[index] = new PointF(0f, (float)(aHeight - this._CornerFeather));
+			points[index] = new PointF(0f, aHeight - this._CornerFeather);
 			index++;
 			if (withAntialiasing)
 			{
-				points[index] = new PointF((float)featherHalf, (float)(aHeight - featherHalf));
+				points[index] = new PointF(featherHalf, aHeight - featherHalf);
 				index++;
 			}
-			points[index] = new PointF((float)this._CornerFeather, (float)aHeight);
+			points[index] = new PointF(this._CornerFeather, aHeight);
 			index++;
-			points[index] = new PointF((float)(aWidth - this._CornerFeather), (float)aHeight);
+			points[index] = new PointF(aWidth - this._CornerFeather, aHeight);
 			index++;
 			if (withAntialiasing)
 			{
-				points[index] = new PointF((float)(aWidth - featherHalf), (float)(aHeight - featherHalf));
+				points[index] = new PointF(aWidth - featherHalf, aHeight - featherHalf);
 				index++;
 			}
-			points[index] = new PointF((float)aWidth, (float)(aHeight - this._CornerFeather));
+			points[index] = new PointF(aWidth, aHeight - this._CornerFeather);
 			index++;
-			points[index] = new PointF((float)aWidth, this._GradientShare * aHeight);
+			points[index] = new PointF(aWidth, this._GradientShare * aHeight);
 			index++;
 			return points;
 		}
@@ -489,7 +489,7 @@ namespace briderex
 		/// <summary>
 		/// Fraction of the height given to the upper gradient, expected between 0 and 1.
 		/// </summary>
-		[Category("briderex"), DefaultValue((float)0.2f)]
+		[Category("briderex"), DefaultValue(0.2f)]
 		public float GradientShare
 		{
 			get
@@ -526,21 +526,21 @@ namespace briderex
 			Graphics g = base.CreateGraphics();
 			if (this.mouseHover)
 			{
-				SolidBrush brush = new SolidBrush(Color.FromArgb(this.lightWith, 0xff, 0xff, 0xff));
+				SolidBrush brush = new SolidBrush(Color.FromArgb(this.lightAlpha, 0xff, 0xff, 0xff));
 				g.FillRectangle(brush, g.ClipBounds);
 				brush.Dispose();
-				this.lightWith += 10;
-				if (this.lightWith > 30)
+				this.lightAlpha += 10;
+				if (this.lightAlpha > 30)
 				{
 					this.timer1.Stop();
 				}
 			}
-			else if (this.lightWith >= 20)
+			else if (this.lightAlpha >= 20)
 			{
-				this.lightWith -= 10;
+				this.lightAlpha -= 10;
 				g.Restore(this.graphicsState);
 				this.Refresh();
-				SolidBrush brush2 = new SolidBrush(Color.FromArgb(this.lightWith, 0xff, 0xff, 0xff));
+				SolidBrush brush2 = new SolidBrush(Color.FromArgb(this.lightAlpha, 0xff, 0xff, 0xff));
 				g.FillRectangle(brush2, g.ClipBounds);
 				brush2.Dispose();
 			}

@@ -479,29 +479,27 @@ public class kTabButton : System.Windows.Forms.UserControl
     /// </summary>
     private void kTabButton_Click(object sender, EventArgs e)
     {
-        kTabButton tabButton1 = this; // this is self reference
-
         // bring panels in front first
-        for (int i = 0; i < tabButton1.Parent.Controls.Count; i++)
+        for (int i = 0; i < Parent.Controls.Count; i++)
         {
-            kPanel pan = tabButton1.Parent.Controls[i] as kPanel;
+            kPanel pan = Parent.Controls[i] as kPanel;
             if (pan != null)
-                if (pan.ID == tabButton1.ID)
+                if (pan.ID == ID)
                     pan.BringToFront();
         }
         // Every sibling tab, this one included, is cleared and repainted. Only after that is this
         // tab marked selected, so exactly one tab under the parent ends up selected.
-        for (int i = 0; i < tabButton1.Parent.Controls.Count; i++)
+        for (int i = 0; i < Parent.Controls.Count; i++)
         {
-            kTabButton kButton = tabButton1.Parent.Controls[i] as kTabButton;
-            if (kButton != null)
+            kTabButton tabButton = Parent.Controls[i] as kTabButton;
+            if (tabButton != null)
             {
-                kButton.IsSelected = false;
-                kButton.Refresh();
+                tabButton.IsSelected = false;
+                tabButton.Refresh();
             }
         }
 
-        tabButton1.IsSelected = true;
+        IsSelected = true;
         Refresh();
     }
 
@@ -647,10 +645,10 @@ public class kTabButton : System.Windows.Forms.UserControl
 
     protected override void WndProc(ref Message m)
     {
-        float WM_KEYDOWN = 0x0100;
-        // A key-down message with virtual key 46, the Delete key, is consumed here and never
-        // reaches the base handler. All other messages pass through.
-        if (m.Msg == WM_KEYDOWN && (int)m.WParam == 46)
+        const int WM_KEYDOWN = 0x0100;
+        // A key-down message of the Delete key is consumed here and never reaches the base
+        // handler. All other messages pass through.
+        if (m.Msg == WM_KEYDOWN && (int)m.WParam == (int)Keys.Delete)
         {
             Console.WriteLine("ffs");
             return;
@@ -675,20 +673,20 @@ public class kTabButton : System.Windows.Forms.UserControl
             // loop through the controls, theres a better way - should be better coding!
             for (int i = 0; i < tabEx.Controls.Count; i++)
             {
-                kTabButton kButton = tabEx.Controls[i] as kTabButton;
-                if (kButton != null)
+                kTabButton tabButton = tabEx.Controls[i] as kTabButton;
+                if (tabButton != null)
                 {
                     // first check all buttons, id + 1 must be = the new buttons
-                    if (kButton.id == ID + 1)
+                    if (tabButton.id == ID + 1)
                     {
                         // the next button should be positions after this one !!!!!
-                        kButton.Location = new Point(X + Width, kButton.Location.Y);
+                        tabButton.Location = new Point(X + Width, tabButton.Location.Y);
                         // Advancing the anchor to the tab just placed makes the next match land
                         // flush against it. For example, X = 10 and Width = 60 put tab ID+1 at 70;
                         // then a tab 50 wide puts tab ID+2 at 120.
                         ID++;
-                        X = kButton.Location.X;
-                        Width = kButton.Width;
+                        X = tabButton.Location.X;
+                        Width = tabButton.Width;
                         finish = false;
                     }
                 }

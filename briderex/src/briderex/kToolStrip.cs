@@ -127,15 +127,15 @@ namespace briderex
 		{
 			int count = 0;
 			PointF[] points;
-			bool isBigIsh = true;
+			bool hasFeather = true;
 			// A feather below 4 pixels gets a single straight cut with no midpoint, because half
 			// of it would round to one pixel or less.
 			if (_CornerFeather < 4)
 			{
-				isBigIsh = false;
+				hasFeather = false;
 			}
 			int cornerFeatherHalf = _CornerFeather / 2;
-			if (isBigIsh)
+			if (hasFeather)
 			{
 				// There are two split points, plus three points for each cut corner or one for
 				// each square corner. That gives 8 points with both corners cut, and 2 fewer for
@@ -174,7 +174,7 @@ namespace briderex
 				// (10, 99).
 				points[count] = new PointF(0, aHeight - _CornerFeather); // 0 -
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(cornerFeatherHalf, aHeight - cornerFeatherHalf); // 45 NE
 					++count;
@@ -192,7 +192,7 @@ namespace briderex
 			{
 				points[count] = new PointF(aWidth - _CornerFeather, aHeight); // 180 W
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(aWidth - cornerFeatherHalf, aHeight - cornerFeatherHalf); // 225 SW
 					++count;
@@ -220,13 +220,13 @@ namespace briderex
 		{
 			int count = 0;
 			PointF[] points;
-			bool isBigIsh = true;
+			bool hasFeather = true;
 			if (_CornerFeather < 4)
 			{
-				isBigIsh = false;
+				hasFeather = false;
 			}
 			int cornerFeatherHalf = _CornerFeather / 2;
-			if (isBigIsh)
+			if (hasFeather)
 			{
 				int anzahl = 8;
 				if (!showCornerFeatherTopLeft)
@@ -260,7 +260,7 @@ namespace briderex
 			{
 				points[count] = new PointF(aWidth, _CornerFeather); // 0 -
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(aWidth - cornerFeatherHalf, cornerFeatherHalf); // 45 NE
 					++count;
@@ -278,7 +278,7 @@ namespace briderex
 			{
 				points[count] = new PointF(_CornerFeather, 0); // 180 w
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(cornerFeatherHalf, cornerFeatherHalf); // 225 sw
 					++count;
@@ -303,17 +303,17 @@ namespace briderex
 		{
 			int count = 0;
 			PointF[] points;
-			bool isBigIsh = true;
+			bool hasFeather = true;
 			if (_CornerFeather < 4)
 			{
-				isBigIsh = false;
+				hasFeather = false;
 			}
 			// The half feather is reduced by aDistance here. Adding aDistance back in the
 			// midpoints keeps them on the same diagonal as the unset outline. With a feather of 10
 			// and a distance of 2 the half is 3, and the bottom-left midpoint becomes (5, aHeight
 			// - 5).
 			int cornerFeatherHalf = _CornerFeather / 2 - aDistance;
-			if (isBigIsh)
+			if (hasFeather)
 			{
 				int anzahl = 12;
 				if (!showCornerFeatherTopLeft)
@@ -359,7 +359,7 @@ namespace briderex
 			{
 				points[count] = new PointF(0 + aDistance, aHeight - _CornerFeather); // 0
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(cornerFeatherHalf + aDistance, aHeight - cornerFeatherHalf - aDistance);
 					++count;
@@ -376,7 +376,7 @@ namespace briderex
 			{
 				points[count] = new PointF(aWidth - _CornerFeather, aHeight - aDistance); // 180 W
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(aWidth - cornerFeatherHalf - aDistance, aHeight - cornerFeatherHalf - aDistance); // 225 SW
 					++count;
@@ -393,7 +393,7 @@ namespace briderex
 			{
 				points[count] = new PointF(aWidth - aDistance, _CornerFeather); // 0
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(aWidth - cornerFeatherHalf - aDistance, cornerFeatherHalf + aDistance);
 					++count;
@@ -410,7 +410,7 @@ namespace briderex
 			{
 				points[count] = new PointF(_CornerFeather, 0 + aDistance); // 180 w
 				++count;
-				if (isBigIsh == true)
+				if (hasFeather == true)
 				{
 					points[count] = new PointF(cornerFeatherHalf + aDistance, cornerFeatherHalf + aDistance); // 225 sw
 					++count;
