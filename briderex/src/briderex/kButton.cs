@@ -93,7 +93,7 @@ namespace briderex
                 // Title already gets MouseDown and MouseUp in InitializeComponent, so a press on
                 // the caption runs those handlers twice; this is harmless only because they merely
                 // set a flag and repaint.
-                ctrl.Click += new EventHandler(c_Click);                
+                ctrl.Click += new EventHandler(InnerControl_Click);                
             }
         }
 
@@ -101,7 +101,7 @@ namespace briderex
         /// Raises the base Click and then the control's own Click event, with this control as
         /// sender, so subscribers see the button rather than the inner child that was clicked.
         /// </summary>
-        void c_Click(object sender, EventArgs e)
+        void InnerControl_Click(object sender, EventArgs e)
         {
             base.OnClick(e);
             if (this.Click != null)
@@ -113,7 +113,7 @@ namespace briderex
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            c_Click(this, e);
+            InnerControl_Click(this, e);
         }
 
         private void InitializeComponent()

@@ -38,7 +38,7 @@ namespace briderex
             kButtonAnchor.IsAnchor = true;
             kButtonAnchor.CornerFeather = 1;
             kButtonAnchor.Size = new Size(14,14);
-            kButtonAnchor.Click += new System.EventHandler(lAnchor_OnClick);
+            kButtonAnchor.Click += new System.EventHandler(kButtonAnchor_Click);
             // The anchor button is a child control, placed in the bottom-right corner by OnResize.
             this.Controls.Add(kButtonAnchor);
         }
@@ -324,7 +324,7 @@ namespace briderex
 
         public event System.EventHandler AnchorClick;
 
-        private void lAnchor_OnClick(object sender, EventArgs e)
+        private void kButtonAnchor_Click(object sender, EventArgs e)
         {
             try
             {
